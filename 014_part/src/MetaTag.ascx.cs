@@ -1,0 +1,53 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.Profile;
+using System.Web.SessionState;
+using alleZa.Business.Manager;
+using alleZa.Business.Model;
+
+public partial class System_Controls_Common_MetaTag : System.Web.UI.UserControl
+{
+    protected DefaultProfile Profile 
+    { 
+        get { return (DefaultProfile)this.Context.Profile; } 
+    }
+    protected HttpApplication ApplicationInstance 
+    { 
+        get { return (HttpApplication)this.Context.ApplicationInstance; } 
+    }
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        // Runs only on the first request of the page, not on postbacks.
+        if (!IsPostBack)
+        {
+            // The site is matched on the host name alone, so the port and path of the request play
+            // no part; a null result leaves the title and meta tags untouched.
+            alleZa.Business.Model.Site objPersonal = alleZa.Business.Manager.Site.GetBySiteHost(Request.Url.Host);
+            if (objPersonal != null)
+            {
+                // An empty site title skips the prefix, which would otherwise leave a bare " - "
+                // in front; e.g. "Shop" and "Home" give "Shop - Home".
+                if (objPersonal.Title != "")
+                    Page.Header.Title = objPersonal.Title + " - " + Page.Header.Title;
+
+                if (objPersonal.GenerateMeta == true)
+                {
+                    // ReVisit is written with " Days" appended, so 7 gives content='7 Days'.
+                    string MetaTags = "<meta name='description' content='" + objPersonal.Description + "'>" +
+                          "\n\r<meta name='keywords' content='" + objPersonal.Keywords + "'>\n\r" +
+                          "<meta name='revisit-after' content='" + objPersonal.ReVisit + " Days'>\n\r" +
+                          "<meta name='Robots' content='" + objPersonal.RobotToDo + "'>\n\r" +
+                          "<meta name='author' content='" + objPersonal.Author + "'>\n\r" +
+                          "<meta name='copyright' content='" + objPersonal.Copyrights + "'>\n\r";
+                    lit_MetaTags.Text = MetaTags;
+                }
+            }
+        }
+    }
+}

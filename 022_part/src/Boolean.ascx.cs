@@ -1,0 +1,59 @@
+using System;
+
+/// <summary>
+/// User control pairing a caption label with a checkbox; the properties forward straight to the
+/// child controls, so they hold no state of their own and rely on view state for postback.
+/// </summary>
+public class System_Controls_FieldTemplates_Boolean : System.Web.UI.UserControl {
+    protected System.Web.UI.WebControls.Label lb_Title;
+    protected System.Web.UI.WebControls.CheckBox cb_Value;
+
+    /// <summary>
+    /// Casts will throw if the context profile or application instance is another type.
+    /// </summary>
+    protected new System.Web.Profile.DefaultProfile Profile {
+        get {
+            return (System.Web.Profile.DefaultProfile)this.Context.Profile;
+        }
+    }
+
+    protected new ASP.global_asax ApplicationInstance {
+        get {
+            return (ASP.global_asax)this.Context.ApplicationInstance;
+        }
+    }
+
+    public string Title {
+        get {
+            return this.lb_Title.Text;
+        }
+        set {
+            this.lb_Title.Text = value;
+        }
+    }
+
+    public bool Value {
+        get {
+            return this.cb_Value.Checked;
+        }
+        set {
+            this.cb_Value.Checked = value;
+        }
+    }
+
+    /// <summary>
+    /// Disabled checkboxes are not posted back, so Value keeps its view-state value.
+    /// </summary>
+    public bool ValueEnabled {
+        get {
+            return this.cb_Value.Enabled;
+        }
+        set {
+            this.cb_Value.Enabled = value;
+        }
+    }
+
+    protected void Page_Load(object sender, EventArgs e) {
+
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.Profile;
+using System.Web.SessionState;
+
+public partial class System_Pages_MyAccount_Default : System.Web.UI.Page, IRequiresSessionState
+{
+    protected System.Web.UI.WebControls.Image img_Title;
+    protected Label lab_Title;
+
+    protected new DefaultProfile Profile
+    {
+        // The cast throws InvalidCastException if the configured profile type is not
+        // DefaultProfile; "new" hides Page.Profile only for code typed as this page.
+        get { return (DefaultProfile) this.Context.Profile; }
+    }
+
+    protected new ASP.global_asax ApplicationInstance
+    {
+        // Same rule: throws unless the running application class is the compiled Global.asax type.
+        get { return (ASP.global_asax) this.Context.ApplicationInstance; }
+    }
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+
+    }
+}

@@ -1,0 +1,42 @@
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.Configuration;
+
+namespace TelroMex.WebParts.Login
+{
+    /// <summary>
+    /// Web part wrapping the standard ChangePassword control with a per-user CSS class. It needs
+    /// Minimal hosting trust.
+    /// </summary>
+    [System.Web.AspNetHostingPermission(System.Security.Permissions.SecurityAction.InheritanceDemand, Level = System.Web.AspNetHostingPermissionLevel.Minimal)]
+    [System.Web.AspNetHostingPermission(System.Security.Permissions.SecurityAction.Demand, Level = System.Web.AspNetHostingPermissionLevel.Minimal)]
+    public class ChangePasswordWP : System.Web.UI.WebControls.WebParts.WebPart
+    {
+        private ChangePassword _ChangePassword = new ChangePassword();
+
+        private string _CssClass = "";
+
+        [System.Web.UI.WebControls.WebParts.WebBrowsable(true)]
+        [System.Web.UI.WebControls.WebParts.Personalizable(true)]
+        [System.Web.UI.WebControls.WebParts.WebDisplayName("CssClass")]
+        [System.Web.UI.WebControls.WebParts.WebDescription("")]
+        public string CssClass
+        {
+            get { return _CssClass; }
+            set { _CssClass = value; }
+        }
+
+        protected override void CreateChildControls()
+        {
+            // Clearing first keeps a repeated call from adding a second control.
+            Controls.Clear();
+
+            // A new control is built each time, so the latest saved CssClass is applied.
+            _ChangePassword = new ChangePassword();
+            _ChangePassword.CssClass = _CssClass;
+            Controls.Add(_ChangePassword);
+        }
+    }
+}
