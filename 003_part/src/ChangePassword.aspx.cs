@@ -26,9 +26,9 @@ public partial class System_Pages_MyAccount_ChangePassword : System.Web.UI.Page
     /// <summary>
     /// Return the typed global application object.
     /// </summary>
-    protected ASP.global_asax ApplicationInstance
+    protected System.Web.HttpApplication ApplicationInstance
     {
-        get { return (ASP.global_asax)Context.ApplicationInstance; }
+        get { return (System.Web.HttpApplication)Context.ApplicationInstance; }
     }
     #endregion
 	

@@ -24,11 +24,11 @@ public class System_Controls_FieldTemplates_DateTime : System.Web.UI.UserControl
             return (System.Web.Profile.DefaultProfile)Context.Profile;
         }
     }
-    protected ASP.global_asax ApplicationInstance
+    protected System.Web.HttpApplication ApplicationInstance
     {
         get
         {
-            return (ASP.global_asax)Context.ApplicationInstance;
+            return (System.Web.HttpApplication)Context.ApplicationInstance;
         }
     }
 

@@ -5,7 +5,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using alleZa.Business;
+using Manager = alleZa.Business.Manager;
 
 public partial class System_Pages_Navigation_Default : System.Web.UI.Page
 {

@@ -37,7 +37,7 @@ public partial class System_Pages_Settings_Extensions : System.Web.UI.Page
         // empties the list, and SelectedValue cannot match an item that is not there.
         GetExtensionTypes();
 
-        alleZa.Business.Model.Extension foundExtension = alleZa.Business.Manager.Extension.GetByExt(this.hf_AddOrEdit_Ext.Value);
+        TelroMex.Business.Model.Extension foundExtension = TelroMex.Business.Manager.Extension.GetByExt(this.hf_AddOrEdit_Ext.Value);
         this.ucc_AddOrEdit_Ext.Value = foundExtension.Ext;
         this.ucc_AddOrEdit_Name.Value = foundExtension.Name;
         this.ucc_AddOrEdit_BigIconUrl.Value = foundExtension.BigIconUrl;
@@ -51,7 +51,7 @@ public partial class System_Pages_Settings_Extensions : System.Web.UI.Page
             this.pan_AddOrEdit_New_Type.Visible = true;
         if (foundExtension.ExtType.ToString() != "")
             this.rbl_AddOrEdit_New_Type_Value.SelectedValue = foundExtension.ExtType.ToString();
-        if (this.rbl_AddOrEdit_New_Type_Value.SelectedValue == alleZa.Business.Model.Extension.Type.AsCopyOfTemplate.ToString())
+        if (this.rbl_AddOrEdit_New_Type_Value.SelectedValue == TelroMex.Business.Model.Extension.Type.AsCopyOfTemplate.ToString())
             this.ucc_AddOrEdit_New_TemplateUrl.Visible = true;
         // The address is filled even when its box stays hidden, so it reappears if the type is
         // switched to copy-of-template.
@@ -99,7 +99,7 @@ public partial class System_Pages_Settings_Extensions : System.Web.UI.Page
 
     protected void rbl_AddOrEdit_New_Type_SelectedIndexChanged(object sender, EventArgs e)
     {
-        if (this.rbl_AddOrEdit_New_Type_Value.SelectedValue.ToString() == "Template")
+        if (this.rbl_AddOrEdit_New_Type_Value.SelectedValue.ToString() == TelroMex.Business.Model.Extension.Type.AsCopyOfTemplate.ToString())
         {
             this.ucc_AddOrEdit_New_TemplateUrl.Visible = true;
             this.ucc_AddOrEdit_New_TemplateUrl.IsReq = true;
@@ -113,21 +113,21 @@ public partial class System_Pages_Settings_Extensions : System.Web.UI.Page
 
     protected void lib_AddOrEdit_Ok_Click(object sender, EventArgs e)
     {
-        alleZa.Business.Model.Extension newExtension = new alleZa.Business.Model.Extension();
+        TelroMex.Business.Model.Extension newExtension = new TelroMex.Business.Model.Extension();
 
         newExtension.AllowCreate = this.cb_AddOrEdit_New_CanCreate_Value.Checked;
         if (newExtension.AllowCreate)
         {
             // Extension Can create as
-            newExtension.ExtType = alleZa.Business.Manager.Extension.ReturnType(this.rbl_AddOrEdit_New_Type_Value.SelectedValue);
+            newExtension.ExtType = TelroMex.Business.Manager.Extension.ReturnType(this.rbl_AddOrEdit_New_Type_Value.SelectedValue);
             // A template address is kept only for the copy-of-template type. Any other type saves
             // without one, even if the box still holds text.
-            if (newExtension.ExtType == alleZa.Business.Model.Extension.Type.AsCopyOfTemplate)
+            if (newExtension.ExtType == TelroMex.Business.Model.Extension.Type.AsCopyOfTemplate)
                 // Extension Can create as AsCopyOfTemplate and so url should get
                 newExtension.TemplateUrl = this.ucc_AddOrEdit_New_TemplateUrl.Value;
         }
         else
-            newExtension.ExtType = alleZa.Business.Model.Extension.Type.Undefined;
+            newExtension.ExtType = TelroMex.Business.Model.Extension.Type.Undefined;
         
         // Set rest of extension atts
         newExtension.Ext = this.ucc_AddOrEdit_Ext.Value;
@@ -139,10 +139,17 @@ public partial class System_Pages_Settings_Extensions : System.Web.UI.Page
 
         // An empty hidden key means the panel was opened by Add. Edit stores the row's extension
         // here, so the same Ok button either creates or updates.
+        string message;
         if (this.hf_AddOrEdit_Ext.Value == "")
-            alleZa.Business.Manager.Extension.Create(newExtension);
+            TelroMex.Business.Manager.Extension.Create(newExtension, out message);
         else
-            alleZa.Business.Manager.Extension.Edit(newExtension);
+        {
+            // Edit finds the row by ID and also writes Hidden, which the panel does not show.
+            TelroMex.Business.Model.Extension storedExtension = TelroMex.Business.Manager.Extension.GetByExt(this.hf_AddOrEdit_Ext.Value);
+            newExtension.ID = storedExtension.ID;
+            newExtension.Hidden = storedExtension.Hidden;
+            TelroMex.Business.Manager.Extension.Edit(newExtension, out message);
+        }
 
         // The grid is reloaded so the saved row appears before the panel is hidden.
         this.ReloadGridView();
@@ -159,7 +166,8 @@ public partial class System_Pages_Settings_Extensions : System.Web.UI.Page
     protected void lib_Delete_Ok_Click(object sender, EventArgs e)
     {
         // This deletes the extension captured when the delete panel was opened.
-        alleZa.Business.Manager.Extension.Delete(this.hf_Delete_Ext.Value);
+        string message;
+        TelroMex.Business.Manager.Extension.Delete(TelroMex.Business.Manager.Extension.GetByExt(this.hf_Delete_Ext.Value).ID, out message);
 
         this.ReloadGridView();
         this.pan_Delete.Visible = false;
@@ -170,17 +178,17 @@ public partial class System_Pages_Settings_Extensions : System.Web.UI.Page
     private void ReloadGridView()
     {
         // Fill GridView with content
-        this.gv_Extensions.DataSource = alleZa.Business.Manager.Extension.GetAll();
+        this.gv_Extensions.DataSource = TelroMex.Business.Manager.Extension.GetAll();
         this.gv_Extensions.DataBind();
     }
 
     private void GetExtensionTypes()
     {
         this.rbl_AddOrEdit_New_Type_Value.Items.Clear();
-        System.Web.UI.WebControls.ListItem typeAsTextBased = new System.Web.UI.WebControls.ListItem(Resources.dcCommon.dc_ExtType_AsTextBased, alleZa.Business.Model.Extension.Type.AsTextBased.ToString());
-        System.Web.UI.WebControls.ListItem typeAsActiveMasterForm = new System.Web.UI.WebControls.ListItem(Resources.dcCommon.dc_ExtType_AsActiveMasterForm, alleZa.Business.Model.Extension.Type.AsActiveMasterForm.ToString());
-        System.Web.UI.WebControls.ListItem typeAsActivePageForm = new System.Web.UI.WebControls.ListItem(Resources.dcCommon.dc_ExtType_AsActivePageForm, alleZa.Business.Model.Extension.Type.AsActivePageForm.ToString());
-        System.Web.UI.WebControls.ListItem typeAsCopyOfTemplate = new System.Web.UI.WebControls.ListItem(Resources.dcCommon.dc_ExtType_AsCopyOfTemplate, alleZa.Business.Model.Extension.Type.AsCopyOfTemplate.ToString());
+        System.Web.UI.WebControls.ListItem typeAsTextBased = new System.Web.UI.WebControls.ListItem(Resources.dcCommon.dc_ExtType_AsTextBased, TelroMex.Business.Model.Extension.Type.AsTextBased.ToString());
+        System.Web.UI.WebControls.ListItem typeAsActiveMasterForm = new System.Web.UI.WebControls.ListItem(Resources.dcCommon.dc_ExtType_AsActiveMasterForm, TelroMex.Business.Model.Extension.Type.AsActiveMasterForm.ToString());
+        System.Web.UI.WebControls.ListItem typeAsActivePageForm = new System.Web.UI.WebControls.ListItem(Resources.dcCommon.dc_ExtType_AsActivePageForm, TelroMex.Business.Model.Extension.Type.AsActivePageForm.ToString());
+        System.Web.UI.WebControls.ListItem typeAsCopyOfTemplate = new System.Web.UI.WebControls.ListItem(Resources.dcCommon.dc_ExtType_AsCopyOfTemplate, TelroMex.Business.Model.Extension.Type.AsCopyOfTemplate.ToString());
 
         this.rbl_AddOrEdit_New_Type_Value.Items.Add(typeAsTextBased);
         this.rbl_AddOrEdit_New_Type_Value.Items.Add(typeAsActiveMasterForm);

@@ -28,10 +28,10 @@ public partial class System_Pages_Content_FileManager : System.Web.UI.Page
             SetGoUpButton();
 
             string AllowUploadExtString = "";
-            System.Collections.Generic.IList<alleZa.Business.Model.Extension> allExt = alleZa.Business.Manager.Extension.GetAll();
+            System.Collections.Generic.IList<TelroMex.Business.Model.Extension> allExt = TelroMex.Business.Manager.Extension.GetAll();
             for (int i = 0; i < allExt.Count; i++)
             {
-                alleZa.Business.Model.Extension ext = allExt[i];
+                TelroMex.Business.Model.Extension ext = allExt[i];
                 if (ext.AllowUpload)
                 {
                     AllowUploadExtString = AllowUploadExtString + ext.Ext + ";";
@@ -54,7 +54,7 @@ public partial class System_Pages_Content_FileManager : System.Web.UI.Page
         if (obj != null)
         {
             string NewPath = (lab_SelectedPath.Text + "/" + obj.CommandArgument);
-            GridView1.DataSource = alleZa.Business.Logic.FileManager.GetAllContent(NewPath);
+            GridView1.DataSource = TelroMex.Business.Logic.FileManager.GetAllContent(NewPath);
             GridView1.DataBind();
             lab_SelectedPath.Text = NewPath;
             SetGoUpButton();
@@ -86,7 +86,7 @@ public partial class System_Pages_Content_FileManager : System.Web.UI.Page
     protected void lib_NewFolder_Create_Click(object sender, EventArgs e)
     {
         string info = "";
-        alleZa.Business.Logic.FileManager.CreateNewFolder(lab_SelectedPath.Text, ucc_NewFolder_Name.Value.ToString(), out info);
+        TelroMex.Business.Logic.FileManager.CreateNewFolder(lab_SelectedPath.Text, ucc_NewFolder_Name.Value.ToString(), out info);
         pan_NewFolder.Visible = false;
         ucc_NewFolder_Name.Value = "";
         RefreshGridView();
@@ -162,18 +162,18 @@ public partial class System_Pages_Content_FileManager : System.Web.UI.Page
         DataTable ResultDt = new DataTable();
         if (lab_CopyOrMove_Title.Text == Resources.dcCommon.dc_Copy)
         {
-            alleZa.Business.Logic.FileManager.CopyOrMove(
-                GetSelectedObjects(), alleZa.Business.Logic.FileManager.ActionToDo.Copy, lab_SelectedPath.Text, ucc_FileManager_TreeView.SelectedVirtualPath,
+            TelroMex.Business.Logic.FileManager.CopyOrMove(
+                GetSelectedObjects(), TelroMex.Business.Logic.FileManager.ActionToDo.Copy, lab_SelectedPath.Text, ucc_FileManager_TreeView.SelectedVirtualPath,
                 Convert.ToBoolean(ucc_CopyOrMove_Overwrite.Value), out ResultDt, out ActionResultValue);
         }
         else if (lab_CopyOrMove_Title.Text == Resources.dcCommon.dc_Move)
         {
-            alleZa.Business.Logic.FileManager.CopyOrMove(
-                GetSelectedObjects(), alleZa.Business.Logic.FileManager.ActionToDo.Move, lab_SelectedPath.Text, ucc_FileManager_TreeView.SelectedVirtualPath, 
+            TelroMex.Business.Logic.FileManager.CopyOrMove(
+                GetSelectedObjects(), TelroMex.Business.Logic.FileManager.ActionToDo.Move, lab_SelectedPath.Text, ucc_FileManager_TreeView.SelectedVirtualPath, 
                 Convert.ToBoolean(ucc_CopyOrMove_Overwrite.Value), out ResultDt, out ActionResultValue);
         }
 
-        GridView1.DataSource = alleZa.Business.Logic.FileManager.GetAllContent(ucc_FileManager_TreeView.SelectedVirtualPath);
+        GridView1.DataSource = TelroMex.Business.Logic.FileManager.GetAllContent(ucc_FileManager_TreeView.SelectedVirtualPath);
         GridView1.DataBind();
         lab_SelectedPath.Text = ucc_FileManager_TreeView.SelectedVirtualPath;
         SetGoUpButton();
@@ -240,7 +240,7 @@ public partial class System_Pages_Content_FileManager : System.Web.UI.Page
 
     protected void lib_Delete_Ok_Click(object sender, EventArgs e)
     {
-        alleZa.Business.Logic.FileManager.Delete(GetSelectedObjects(), lab_SelectedPath.Text);
+        TelroMex.Business.Logic.FileManager.Delete(GetSelectedObjects(), lab_SelectedPath.Text);
         pan_Delete.Visible = false;
         RefreshGridView();
     }
@@ -269,7 +269,7 @@ public partial class System_Pages_Content_FileManager : System.Web.UI.Page
         {
             string FileName = Path.GetFileName(afu_Upload.FileName);
             string ext = FileName.Substring(FileName.LastIndexOf(".") + 1);
-            alleZa.Business.Model.Extension extObj = alleZa.Business.Manager.Extension.GetByExt(ext);
+            TelroMex.Business.Model.Extension extObj = TelroMex.Business.Manager.Extension.GetByExt(ext);
             if (extObj != null && extObj.AllowUpload && FileName.Length > 0)
             {
                 string rootFullPath = Path.GetFullPath(Server.MapPath(_RootPath)).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
@@ -302,7 +302,7 @@ public partial class System_Pages_Content_FileManager : System.Web.UI.Page
     {
         pan_NewFile.Visible = true;
         pan_NewFile_Ext.Visible = true;
-        DataList_NewFile.DataSource = alleZa.Business.Manager.Extension.GetByCreateNew();
+        DataList_NewFile.DataSource = TelroMex.Business.Manager.Extension.GetByCreateNew();
         DataList_NewFile.DataBind();
         up_Content.Update();
     }
@@ -330,13 +330,13 @@ public partial class System_Pages_Content_FileManager : System.Web.UI.Page
         pan_NewFile_Info.Visible = true;
         lib_NewFile_Next.Visible = false;
         lib_NewFile_Create.Visible = true;
-        if (hf_NewFile_ExtType.Value == alleZa.Business.Model.Extension.Type.Master.ToString())
+        if (hf_NewFile_ExtType.Value == TelroMex.Business.Model.Extension.Type.AsActiveMasterForm.ToString())
         {
             pan_NewFile_UseMasterPage.Visible = true;
             ucc_NewFile_UseWpZone.Visible = true;
             ucc_NewFile_UseNavigation.Visible = true;
         }
-        else if (hf_NewFile_ExtType.Value == alleZa.Business.Model.Extension.Type.Page.ToString())
+        else if (hf_NewFile_ExtType.Value == TelroMex.Business.Model.Extension.Type.AsActivePageForm.ToString())
         {
             ucc_NewFile_PageTitle.Visible = true;
             pan_NewFile_UseMasterPage.Visible = true;
@@ -346,22 +346,22 @@ public partial class System_Pages_Content_FileManager : System.Web.UI.Page
     protected void lib_NewFile_Create_Click(object sender, EventArgs e)
     {
         string result = "";
-        if (hf_NewFile_ExtType.Value == alleZa.Business.Model.Extension.Type.Text.ToString())//text file
+        if (hf_NewFile_ExtType.Value == TelroMex.Business.Model.Extension.Type.AsTextBased.ToString())//text file
         {
-            alleZa.Business.Logic.FileManager.CreateNewTextFile(lab_SelectedPath.Text, ucc_NewFile_Name.Value.ToString(), hf_NewFile_Ext.Value, out result);
+            TelroMex.Business.Logic.FileManager.CreateNewTextFile(lab_SelectedPath.Text, ucc_NewFile_Name.Value.ToString(), hf_NewFile_Ext.Value, out result);
         }
-        else if (hf_NewFile_ExtType.Value == alleZa.Business.Model.Extension.Type.Template.ToString())//template file
+        else if (hf_NewFile_ExtType.Value == TelroMex.Business.Model.Extension.Type.AsCopyOfTemplate.ToString())//template file
         {
-            alleZa.Business.Logic.FileManager.CreateNewTemplateFile(lab_SelectedPath.Text, ucc_NewFile_Name.Value.ToString(), hf_NewFile_Ext.Value, out result);
+            TelroMex.Business.Logic.FileManager.CreateNewTemplateFile(lab_SelectedPath.Text, ucc_NewFile_Name.Value.ToString(), hf_NewFile_Ext.Value, out result);
         }
-        else if (hf_NewFile_ExtType.Value == alleZa.Business.Model.Extension.Type.Master.ToString())//master page
+        else if (hf_NewFile_ExtType.Value == TelroMex.Business.Model.Extension.Type.AsActiveMasterForm.ToString())//master page
         {
-            alleZa.Business.Logic.FileManager.CreateNewFormAsMaster(lab_SelectedPath.Text, ucc_NewFile_Name.Value.ToString(), hf_NewFile_Ext.Value,
+            TelroMex.Business.Logic.FileManager.CreateNewFormAsMaster(lab_SelectedPath.Text, ucc_NewFile_Name.Value.ToString(), hf_NewFile_Ext.Value,
                 cb_NewFile_UseMasterPage_Value.Checked, ucc_NewFile_UseWpZone.Value, ucc_NewFile_UseNavigation.Value, ucc_NewFile_MasterPagePath.Value.ToString(), out result);
         }
-        else if (hf_NewFile_ExtType.Value == alleZa.Business.Model.Extension.Type.Page.ToString())//page file
+        else if (hf_NewFile_ExtType.Value == TelroMex.Business.Model.Extension.Type.AsActivePageForm.ToString())//page file
         {
-            alleZa.Business.Logic.FileManager.CreateNewFormAsPage(lab_SelectedPath.Text, ucc_NewFile_Name.Value.ToString(), hf_NewFile_Ext.Value,
+            TelroMex.Business.Logic.FileManager.CreateNewFormAsPage(lab_SelectedPath.Text, ucc_NewFile_Name.Value.ToString(), hf_NewFile_Ext.Value,
                 ucc_NewFile_PageTitle.Value.ToString(), cb_NewFile_UseMasterPage_Value.Checked, ucc_NewFile_MasterPagePath.Value.ToString(), out result);
         }
 
@@ -405,8 +405,8 @@ public partial class System_Pages_Content_FileManager : System.Web.UI.Page
 
     protected void imb_GoUp_Click(object sender, ImageClickEventArgs e)
     {
-        string path = alleZa.Business.Logic.FileManager.GetParentPath(lab_SelectedPath.Text);
-        GridView1.DataSource = alleZa.Business.Logic.FileManager.GetAllContent(path);
+        string path = TelroMex.Business.Logic.FileManager.GetParentPath(lab_SelectedPath.Text);
+        GridView1.DataSource = TelroMex.Business.Logic.FileManager.GetAllContent(path);
         GridView1.DataBind();
         lab_SelectedPath.Text = path;
         SetGoUpButton();
@@ -467,7 +467,7 @@ public partial class System_Pages_Content_FileManager : System.Web.UI.Page
 
     private void RefreshGridView()
     {
-        GridView1.DataSource = alleZa.Business.Logic.FileManager.GetAllContent(lab_SelectedPath.Text);
+        GridView1.DataSource = TelroMex.Business.Logic.FileManager.GetAllContent(lab_SelectedPath.Text);
         GridView1.DataBind();
     }
     #endregion

@@ -6,7 +6,7 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using alleZa.Business.Logic;
+using TelroMex.Business.Logic;
 
 public partial class System_Controls_Common_FileManagerTreeView : System.Web.UI.UserControl
 {
@@ -81,11 +81,11 @@ public partial class System_Controls_Common_FileManagerTreeView : System.Web.UI.
 
             // Folders are always added; files only when ShowFiles is set and FileFilter is empty
             // or matches the row's type exactly.
-            if (ObjectType == FileManager.ObjectType.Folder.ToString())
+            if (ObjectType == FileManager.ObjectType.DirectoryInfo.ToString())
             {
                 parentNode.ChildNodes.Add(tNode);
             }
-            else if (ObjectType == FileManager.ObjectType.File.ToString() && _ShowFiles)
+            else if (ObjectType == FileManager.ObjectType.FileInfo.ToString() && _ShowFiles)
             {
                 if (_FileFilter == "")
                 {

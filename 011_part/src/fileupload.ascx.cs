@@ -21,11 +21,11 @@ public class System_Controls_FieldTemplates_FileUpload : System.Web.UI.UserContr
             return (DefaultProfile)this.Context.Profile;
         }
     }
-    new protected ASP.global_asax ApplicationInstance
+    new protected System.Web.HttpApplication ApplicationInstance
     {
         get
         {
-            return (ASP.global_asax)(this.Context.ApplicationInstance);
+            return (System.Web.HttpApplication)(this.Context.ApplicationInstance);
         }
     }
     public string Title

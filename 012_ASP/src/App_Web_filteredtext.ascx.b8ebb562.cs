@@ -1,6 +1,5 @@
 #pragma warning disable 1591
 
-namespace ASP {
     using System;
     using System.Web;
     using System.Web.UI;
@@ -44,6 +43,8 @@ namespace ASP {
         /// </remarks>
         protected global::System.Web.UI.WebControls.RequiredFieldValidator rfv;
 
+        protected global::AjaxControlToolkit.FilteredTextBoxExtender ftbe;
+
         /// <summary>
         /// Profile property.
         /// </summary>
@@ -58,11 +59,9 @@ namespace ASP {
         /// <summary>
         /// ApplicationInstance property.
         /// </summary>
-        protected global::ASP.global_asax ApplicationInstance {
-            // The cast fails if the running application instance is not the type generated from
-            // Global.asax.
+        protected global::System.Web.HttpApplication ApplicationInstance {
             get {
-                return ((global::ASP.global_asax)(this.Context.ApplicationInstance));
+                return ((global::System.Web.HttpApplication)(this.Context.ApplicationInstance));
             }
         }
 
@@ -73,6 +72,6 @@ namespace ASP {
         protected void Page_Load(object sender, global::System.EventArgs e) {
         }
     }
-}
+
 
 #pragma warning restore 1591

@@ -1,6 +1,5 @@
 #pragma warning disable 1591
 
-namespace ASP {
     using AjaxControlToolkit;
     
     
@@ -99,6 +98,6 @@ namespace ASP {
             }
         }
     }
-}
+
 
 #pragma warning restore 1591

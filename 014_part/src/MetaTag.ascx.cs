@@ -7,8 +7,8 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.Profile;
 using System.Web.SessionState;
-using alleZa.Business.Manager;
-using alleZa.Business.Model;
+using TelroMex.Business.Manager;
+using TelroMex.Business.Model;
 
 public partial class System_Controls_Common_MetaTag : System.Web.UI.UserControl
 {
@@ -26,9 +26,8 @@ public partial class System_Controls_Common_MetaTag : System.Web.UI.UserControl
         // Runs only on the first request of the page, not on postbacks.
         if (!IsPostBack)
         {
-            // The site is matched on the host name alone, so the port and path of the request play
-            // no part; a null result leaves the title and meta tags untouched.
-            alleZa.Business.Model.Site objPersonal = alleZa.Business.Manager.Site.GetBySiteHost(Request.Url.Host);
+            // The one settings row of the site; a null result leaves the title and meta tags untouched.
+            TelroMex.Business.Model.Site objPersonal = TelroMex.Business.Manager.Site.Get();
             if (objPersonal != null)
             {
                 // An empty site title skips the prefix, which would otherwise leave a bare " - "

@@ -36,8 +36,8 @@ public class System_Pages_Settings_SiteDetails : System.Web.UI.Page, System.Web.
         // user's edits before the save handler reads them.
         if (!IsPostBack)
         {
-            // The site is chosen by the request host name, so each host edits its own settings.
-            alleZa.Business.Model.Site _siteBySiteHost = alleZa.Business.Manager.Site.GetBySiteHost(Request.Url.Host);
+            // The one settings row of the site.
+            TelroMex.Business.Model.Site _siteBySiteHost = TelroMex.Business.Manager.Site.Get();
 
             ucc_Site_Title.Value = _siteBySiteHost.Title;
             ucc_Site_GenerateMeta.Value = _siteBySiteHost.GenerateMeta;
@@ -63,7 +63,7 @@ public class System_Pages_Settings_SiteDetails : System.Web.UI.Page, System.Web.
     {
         // Reloads the site record on save instead of reusing the one read at first load, so fields
         // not on this form keep their stored values when Edit writes it back.
-        alleZa.Business.Model.Site _site = alleZa.Business.Manager.Site.GetBySiteHost(Request.Url.Host);
+        TelroMex.Business.Model.Site _site = TelroMex.Business.Manager.Site.Get();
 
         _site.Title = ucc_Site_Title.Value;
         _site.GenerateMeta = ucc_Site_GenerateMeta.Value;
@@ -77,7 +77,7 @@ public class System_Pages_Settings_SiteDetails : System.Web.UI.Page, System.Web.
         _site.Author = ucc_Site_Author.Value;
         _site.Copyrights = ucc_Site_Copyrights.Value;
 
-        alleZa.Business.Manager.Site.Edit(_site);
+        TelroMex.Business.Manager.Site.Edit(_site);
 
         ucc_Message.Value = Resources.dcCommon.dc_SettingSuccessfullySaved;
     }

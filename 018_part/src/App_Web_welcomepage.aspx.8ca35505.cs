@@ -11,8 +11,7 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
 /// <summary>
-/// Code-behind for the welcome-page setting; the site record is keyed by the request host, so each
-/// host edits only its own setting.
+/// Code-behind for the welcome-page setting, kept in the site's one settings row.
 /// </summary>
 public class System_Pages_Settings_WelcomePage : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
  {
@@ -53,7 +52,7 @@ public class System_Pages_Settings_WelcomePage : System.Web.UI.Page, System.Web.
          // reloading here would overwrite the user's edit before the save handler runs.
          if (!IsPostBack)
          {
-             alleZa.Business.Model.Site m_Site = alleZa.Business.Manager.Site.GetBySiteHost(Request.Url.Host);
+             TelroMex.Business.Model.Site m_Site = TelroMex.Business.Manager.Site.Get();
              ucc_WelcomePage_Path.Value = m_Site.WelcomePagePath;
          }
 
@@ -63,9 +62,9 @@ public class System_Pages_Settings_WelcomePage : System.Web.UI.Page, System.Web.
      {
          // Re-reads the site record instead of keeping one from Page_Load, so only the welcome
          // path changes and other fields are saved as currently stored.
-         alleZa.Business.Model.Site m_Site = alleZa.Business.Manager.Site.GetBySiteHost(Request.Url.Host);
+         TelroMex.Business.Model.Site m_Site = TelroMex.Business.Manager.Site.Get();
          m_Site.WelcomePagePath = ucc_WelcomePage_Path.Value.ToString();
-         alleZa.Business.Manager.Site.Edit(m_Site);
+         TelroMex.Business.Manager.Site.Edit(m_Site);
 
          // Shown after Edit returns; if Edit throws, this line is never reached.
          this.ucc_Message.Value = Resources.dcCommon.dc_SettingSuccessfullySaved;

@@ -36,11 +36,11 @@ public class System_Pages_Content_BackupAndRestore : System.Web.UI.Page, System.
         }
     }
 
-    protected ASP.global_asax ApplicationInstance
+    protected System.Web.HttpApplication ApplicationInstance
     {
         get
         {
-            return (ASP.global_asax)this.Context.ApplicationInstance;
+            return (System.Web.HttpApplication)this.Context.ApplicationInstance;
         }
     }
 

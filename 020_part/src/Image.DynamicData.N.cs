@@ -15,12 +15,9 @@ public partial class System_Controls_FieldTemplates_Image {
         }
     }
     
-    /// <summary>
-    /// Hard cast; access throws when the application instance is not global_asax.
-    /// </summary>
-    protected global::ASP.global_asax ApplicationInstance {
+    protected global::System.Web.HttpApplication ApplicationInstance {
         get {
-            return ((global::ASP.global_asax)(this.Context.ApplicationInstance));
+            return ((global::System.Web.HttpApplication)(this.Context.ApplicationInstance));
         }
     }
 }

@@ -12,11 +12,11 @@ public partial class System_Controls_FieldTemplates_RichText : System.Web.UI.Use
         }
     }
 
-    protected new ASP.global_asax ApplicationInstance
+    protected new System.Web.HttpApplication ApplicationInstance
     {
         get
         {
-            return ((ASP.global_asax)(this.Context.ApplicationInstance));
+            return ((System.Web.HttpApplication)(this.Context.ApplicationInstance));
         }
     }
 

@@ -17,9 +17,9 @@ public class System_Controls_FieldTemplates_Boolean : System.Web.UI.UserControl 
         }
     }
 
-    protected new ASP.global_asax ApplicationInstance {
+    protected new System.Web.HttpApplication ApplicationInstance {
         get {
-            return (ASP.global_asax)this.Context.ApplicationInstance;
+            return (System.Web.HttpApplication)this.Context.ApplicationInstance;
         }
     }
 

@@ -20,11 +20,11 @@ public class _Default : System.Web.UI.Page, System.Web.SessionState.IRequiresSes
         }
     }
 
-    protected global::ASP.global_asax ApplicationInstance
+    protected global::System.Web.HttpApplication ApplicationInstance
     {
         get
         {
-            return ((global::ASP.global_asax)(this.Context.ApplicationInstance));
+            return ((global::System.Web.HttpApplication)(this.Context.ApplicationInstance));
         }
     }
 

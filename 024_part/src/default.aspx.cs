@@ -5,8 +5,8 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using alleZa.Business;
-using alleZa.Business.Manager;
+using TelroMex.Business;
+using TelroMex.Business.Manager;
 
 public partial class Default : System.Web.UI.Page
 {
@@ -16,9 +16,7 @@ public partial class Default : System.Web.UI.Page
     /// </summary>
     protected void Page_Load(object sender, EventArgs e)
     {
-        // Site lookup uses only the host name, so port and path do not affect which site is
-        // chosen.
-        Response.Redirect(Site.GetBySiteHost(Request.Url.Host).WelcomePagePath);
+        Response.Redirect(TelroMex.Business.Manager.Site.Get().WelcomePagePath);
     }
 
 }

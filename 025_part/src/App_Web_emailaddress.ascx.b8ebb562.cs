@@ -12,9 +12,9 @@ public class System_Controls_FieldTemplates_EmailAddress : System.Web.UI.UserCon
             return ((global::System.Web.Profile.DefaultProfile)(this.Context.Profile));
         }
     }
-    protected global::ASP.global_asax ApplicationInstance {
+    protected global::System.Web.HttpApplication ApplicationInstance {
         get {
-            return ((global::ASP.global_asax)(this.Context.ApplicationInstance));
+            return ((global::System.Web.HttpApplication)(this.Context.ApplicationInstance));
         }
     }
     public string Title {

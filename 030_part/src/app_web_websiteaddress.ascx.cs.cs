@@ -25,11 +25,11 @@ public class System_Controls_FieldTemplates_WebSiteAddress : System.Web.UI.UserC
         }
     }
 
-    protected ASP.global_asax ApplicationInstance
+    protected System.Web.HttpApplication ApplicationInstance
     {
         get
         {
-            return (ASP.global_asax)Context.ApplicationInstance;
+            return (System.Web.HttpApplication)Context.ApplicationInstance;
         }
     }
 

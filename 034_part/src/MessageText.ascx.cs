@@ -36,9 +36,9 @@ public class System_Controls_FieldTemplates_MessageText : System.Web.UI.UserCont
         get { return (DefaultProfile)base.Context.Profile; }
     }
 
-    protected ASP.global_asax ApplicationInstance
+    protected System.Web.HttpApplication ApplicationInstance
     {
-        get { return (ASP.global_asax)this.Context.ApplicationInstance; }
+        get { return (System.Web.HttpApplication)this.Context.ApplicationInstance; }
     }
 
     /// <summary>

@@ -21,11 +21,11 @@ public class System_Controls_FieldTemplates_PasswordText : System.Web.UI.UserCon
         }
     }
 
-    protected ASP.global_asax ApplicationInstance
+    protected System.Web.HttpApplication ApplicationInstance
     {
         get
         {
-            return (ASP.global_asax)this.Context.ApplicationInstance;
+            return (System.Web.HttpApplication)this.Context.ApplicationInstance;
         }
     }
 

@@ -16,10 +16,9 @@ public partial class System_Pages_MyAccount_Default : System.Web.UI.Page, IRequi
         get { return (DefaultProfile) this.Context.Profile; }
     }
 
-    protected new ASP.global_asax ApplicationInstance
+    protected new System.Web.HttpApplication ApplicationInstance
     {
-        // Same rule: throws unless the running application class is the compiled Global.asax type.
-        get { return (ASP.global_asax) this.Context.ApplicationInstance; }
+        get { return (System.Web.HttpApplication) this.Context.ApplicationInstance; }
     }
 
     protected void Page_Load(object sender, EventArgs e)

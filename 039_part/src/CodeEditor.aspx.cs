@@ -4,7 +4,7 @@ using System.Web.Security;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
-using alleZa.Business.Logic;
+using TelroMex.Business.Logic;
 
 public class System_Controls_Common_CodeEditor : System.Web.UI.Page
 {
@@ -21,9 +21,9 @@ public class System_Controls_Common_CodeEditor : System.Web.UI.Page
         get { return (System.Web.Profile.DefaultProfile)base.Context.Profile; }
     }
 
-    protected new ASP.global_asax ApplicationInstance
+    protected new System.Web.HttpApplication ApplicationInstance
     {
-        get { return (ASP.global_asax)base.Context.ApplicationInstance; }
+        get { return (System.Web.HttpApplication)base.Context.ApplicationInstance; }
     }
 
     #endregion Property methods defenitions
@@ -37,14 +37,14 @@ public class System_Controls_Common_CodeEditor : System.Web.UI.Page
             if (Request.QueryString["FilePath"] != null)
             {
                 hf_Path.Value = Request.QueryString["FilePath"].ToString();
-                tb_Value.Text = alleZa.Business.Logic.FileManager.ReadFileSource(hf_Path.Value);
+                tb_Value.Text = TelroMex.Business.Logic.FileManager.ReadFileSource(hf_Path.Value);
             }
         }
     }
 
     protected void lib_Save_Click(object sender, EventArgs e)
     {
-        alleZa.Business.Logic.FileManager.WriteFileSource(hf_Path.Value, tb_Value.Text);
+        TelroMex.Business.Logic.FileManager.WriteFileSource(hf_Path.Value, tb_Value.Text);
         ucc_MessageText.Value = Resources.dcCommon.dc_DataSuccessfullySaved;
 
     }

@@ -26,9 +26,9 @@ public class System_Controls_FieldTemplates_SinglelineText : System.Web.UI.UserC
     }
 
     /// <summary>Typed access to Application.</summary>
-    protected new ASP.global_asax ApplicationInstance
+    protected new System.Web.HttpApplication ApplicationInstance
     {
-        get { return ((ASP.global_asax)(this.Context.ApplicationInstance)); }
+        get { return ((System.Web.HttpApplication)(this.Context.ApplicationInstance)); }
     }
 
     #endregion

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using alleZa.Business.Model;
-using alleZa.Business.Data;
+using TelroMex.Business.Data;
 
 namespace alleZa.Business.Manager
 {

@@ -7,14 +7,14 @@ namespace alleZa.Business.Manager
 		public static alleZa.Business.Model.Site Get()
 		{
 			// The single settings record is the row with ID 0; returns null when it is absent.
-			alleZa.Business.Model.Entities entities = new alleZa.Business.Model.Entities(alleZa.Business.Data.ConnectionString.GetEntityConnectionString());
+			alleZa.Business.Model.Entities entities = new alleZa.Business.Model.Entities(TelroMex.Business.Data.ConnectionString.GetEntityConnectionString());
 			var q = from c in entities.Site where c.ID == 0 select c;
 			return q.FirstOrDefault();
 		}
 
 		public static void Edit(alleZa.Business.Model.Site _Site)
 		{
-			using (alleZa.Business.Model.Entities entities = new alleZa.Business.Model.Entities(alleZa.Business.Data.ConnectionString.GetEntityConnectionString()))
+			using (alleZa.Business.Model.Entities entities = new alleZa.Business.Model.Entities(TelroMex.Business.Data.ConnectionString.GetEntityConnectionString()))
 			{
 				// Only the settings row with ID 0 is edited; First throws when that row is
 				// missing, unlike Get, which returns null.

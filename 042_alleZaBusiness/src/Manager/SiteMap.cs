@@ -39,9 +39,9 @@ namespace alleZa.Business.Manager
         /// Returns a new SiteMapNode with default values when no node has this guid; the caller
         /// cannot tell "missing" from "blank" by the result alone.
         /// </summary>
-        public static SiteMapNode GetByGuid(string _Guid)
+        public static Model.SiteMapNode GetByGuid(string _Guid)
         {
-            SiteMapNode _SiteMapNode = new SiteMapNode();
+            Model.SiteMapNode _SiteMapNode = new Model.SiteMapNode();
 
             XmlDocument xd = XmlManager.LoadXmlDocument("~/System/Config/SiteMap.xml");
             XmlNode rootNode = xd.DocumentElement;
@@ -63,7 +63,7 @@ namespace alleZa.Business.Manager
         /// Adds the entry as the last child of the node whose Guid equals ParentNodeGuid; any Guid
         /// already set on the argument is ignored and a fresh one is stored.
         /// </summary>
-        public static void Create(SiteMapNode _SiteMapNode)
+        public static void Create(Model.SiteMapNode _SiteMapNode)
         {
             XmlDocument xd = XmlManager.LoadXmlDocument("~/System/Config/SiteMap.xml");
             XmlNode rootNode = xd.DocumentElement;
@@ -85,7 +85,7 @@ namespace alleZa.Business.Manager
         /// <summary>
         /// Appends directly under the document element, so the new entry becomes a top-level node.
         /// </summary>
-        public static void CreateRoot(SiteMapNode _SiteMapNode)
+        public static void CreateRoot(Model.SiteMapNode _SiteMapNode)
         {
             XmlDocument xd = XmlManager.LoadXmlDocument("~/System/Config/SiteMap.xml");
             XmlNode rootNode = xd.DocumentElement;
@@ -106,7 +106,7 @@ namespace alleZa.Business.Manager
         /// Overwrites the five attributes of the node with this Guid; it throws if the node or any
         /// of these attributes is missing, and the file is not saved.
         /// </summary>
-        public static void Edit(SiteMapNode _SiteMapNode)
+        public static void Edit(Model.SiteMapNode _SiteMapNode)
         {
             XmlDocument xd = XmlManager.LoadXmlDocument("~/System/Config/SiteMap.xml");
             XmlNode rootNode = xd.DocumentElement;

@@ -277,6 +277,25 @@ namespace TelroMex.Business.Logic
             Message = _message;
         }
 
+        /// <summary>
+        /// Creates the file as a copy of the template that its extension names (TemplateUrl).
+        /// </summary>
+        public static void CreateNewTemplateFile(string TargetPath, string FileName, string FileExt, out string Message)
+        {
+            string _message = "";
+            FileInfo _newFile = new FileInfo(CombineInside(HttpContext.Current.Server.MapPath(TargetPath), FileName + "." + FileExt));
+            if (_newFile.Exists)
+                _message = "File already exists";
+            else
+            {
+                TelroMex.Business.Model.Extension extension = TelroMex.Business.Manager.Extension.GetByExt(FileExt);
+                File.Copy(HttpContext.Current.Server.MapPath(extension.TemplateUrl), _newFile.FullName);
+                _message = "File successfully created";
+            }
+
+            Message = _message;
+        }
+
         public static void CreateNewFormAsMaster(string TargetPath, string FileName, string FileExt, bool UseMasterPage, bool UseWebPartZone, bool UseNavigation, string MasterPagePath, out string Message)
         {
             string _message = "";

@@ -88,8 +88,22 @@ namespace TelroMex.Business.Manager
             DB_Extension.SmallIconUrl = _Extension.SmallIconUrl;
             DB_Extension.TemplateUrl = _Extension.TemplateUrl;
             DB_Extension.Hidden = _Extension.Hidden;
+            DB_Extension.ExtType = _Extension.ExtType;
             Entities.SaveChanges();
             _Message = "Extension saved.";
+        }
+
+        /// <summary>
+        /// The type of the given name; an empty or unknown name is Undefined.
+        /// </summary>
+        public static Model.Extension.Type ReturnType(string _Type)
+        {
+            foreach (Model.Extension.Type type in Enum.GetValues(typeof(Model.Extension.Type)))
+            {
+                if (type.ToString() == _Type)
+                    return type;
+            }
+            return Model.Extension.Type.Undefined;
         }
 
         /// <summary>

@@ -299,6 +299,30 @@ namespace TelroMex.Business.Model
         }
         partial void OnHiddenChanging(global::System.Boolean value);
         partial void OnHiddenChanged();
+        private global::System.String _ExtensionType;
+        
+        /// <summary>
+        /// Name of an Extension.Type value; null when none was chosen.
+        /// </summary>
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String ExtensionType
+        {
+            get
+            {
+                return _ExtensionType;
+            }
+            set
+            {
+                OnExtensionTypeChanging(value);
+                ReportPropertyChanging("ExtensionType");
+                _ExtensionType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ExtensionType");
+                ReportPropertyChanged("ExtensionType");
+                OnExtensionTypeChanged();
+            }
+        }
+        partial void OnExtensionTypeChanging(global::System.String value);
+        partial void OnExtensionTypeChanged();
         #endregion
     }
     

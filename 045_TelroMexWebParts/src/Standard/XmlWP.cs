@@ -5,7 +5,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using TelroMex.Business;
-using TelroMex.Model;
+using TelroMex.Business.Model;
 using System.Data.Entity;
 namespace TelroMex.WebParts.Standard
 {

@@ -1,0 +1,4 @@
+public partial class System_Controls_FieldTemplates_RichText
+{
+    protected AjaxControlToolkit.HTMLEditor.Editor edt_Value;
+}

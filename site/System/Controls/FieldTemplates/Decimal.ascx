@@ -1,0 +1,7 @@
+<%@ Control Language="C#" Inherits="System_Controls_FieldTemplates_Decimal" %>
+<div class="field">
+    <asp:Label ID="lb_Title" runat="server" AssociatedControlID="tb_Value" CssClass="field_title" />
+    <asp:TextBox ID="tb_Value" runat="server" CssClass="field_value" />
+    <asp:RequiredFieldValidator ID="rfv" runat="server" ControlToValidate="tb_Value" Display="Dynamic" Text="Required" />
+    <asp:CompareValidator ID="cv" runat="server" ControlToValidate="tb_Value" Operator="DataTypeCheck" Type="Double" Display="Dynamic" Text="*" />
+</div>

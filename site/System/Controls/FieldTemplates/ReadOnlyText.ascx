@@ -1,0 +1,5 @@
+<%@ Control Language="C#" Inherits="System_Controls_FieldTemplates_ReadOnlyText" %>
+<div class="field">
+    <asp:Label ID="lb_Title" runat="server" CssClass="field_title" />
+    <asp:Label ID="lb_Value" runat="server" CssClass="field_value" />
+</div>

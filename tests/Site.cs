@@ -1,0 +1,171 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Http;
+using System.Text.RegularExpressions;
+using System.Threading;
+using Xunit;
+
+/// <summary>
+/// A copy of the built site, started with the README's start.sh on a free port, shared by the tests
+/// of the "Site" collection.
+/// </summary>
+public sealed class Site : IDisposable
+{
+    static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../.."));
+    public readonly string Dir = Path.Combine(Path.GetTempPath(), "telromex-site-" + Guid.NewGuid().ToString("N"));
+    public readonly string Url;
+    readonly Process _process;
+
+    public Site()
+    {
+        Process.Start("cp", "-r \"" + Path.Combine(Root, "site") + "\" \"" + Dir + "\"").WaitForExit();
+        foreach (string db in Directory.GetFiles(Path.Combine(Dir, "App_Data"), "*.*"))
+            if (!db.EndsWith(".sql")) File.Delete(db);
+        int port = new Random().Next(20000, 30000) * 2;
+        Url = "http://127.0.0.1:" + port;
+        var start = new ProcessStartInfo("bash", Path.Combine(Root, "start.sh")) { UseShellExecute = false };
+        start.EnvironmentVariables["PORT"] = port.ToString();
+        start.EnvironmentVariables["SITE_DIR"] = Dir;
+        start.EnvironmentVariables["RUN_DIR"] = Dir + "-run";
+        _process = Process.Start(start);
+        var client = new Browser(this);
+        for (int i = 0; i < 240; i++)
+        {
+            try { client.Get("/Login.aspx"); return; }
+            catch (Exception) { Thread.Sleep(500); }
+        }
+        throw new Exception("The site did not start at " + Url);
+    }
+
+    public string Physical(string virtualPath) { return Path.Combine(Dir, virtualPath.TrimStart('~', '/')); }
+
+    public void Dispose()
+    {
+        Process.Start("kill", _process.Id.ToString()).WaitForExit();
+        _process.WaitForExit(10000);
+    }
+}
+
+[CollectionDefinition("Site")]
+public class SiteCollection : ICollectionFixture<Site> { }
+
+/// <summary>
+/// A browser session on the site: keeps cookies and the last page's form, and posts it back the way
+/// a Web Forms page does (hidden fields, buttons, __EVENTTARGET for link buttons).
+/// </summary>
+public class Browser
+{
+    readonly Site _site;
+    readonly HttpClient _client;
+    public string Html = "";
+    public Uri Address;
+    public Dictionary<string, string> Form = new Dictionary<string, string>();
+
+    public Browser(Site site)
+    {
+        _site = site;
+        _client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { Timeout = TimeSpan.FromMinutes(3) };
+    }
+
+    public static Browser SignedIn(Site site, string user = "admin", string password = "Admin123!")
+    {
+        var browser = new Browser(site);
+        browser.Get("/Login.aspx");
+        browser.Set("ucc_Username", user).Set("ucc_Password", password).Click("btn_Login");
+        return browser;
+    }
+
+    public string Get(string path)
+    {
+        return Read(_client.GetAsync(_site.Url + path).Result);
+    }
+
+    /// <summary>Sets the field whose name ends with the given control ID (a user control's inner box is found too).</summary>
+    public Browser Set(string id, string value)
+    {
+        Form[Name(id)] = value;
+        return this;
+    }
+
+    public Browser Check(string id, bool on)
+    {
+        string name = Name(id);
+        if (on) Form[name] = "on"; else Form.Remove(name);
+        return this;
+    }
+
+    /// <summary>Clicks a button, image button or link button by the end of its ID.</summary>
+    public string Click(string id, string argumentFor = null)
+    {
+        var fields = new Dictionary<string, string>(Form);
+        Match link = Regex.Match(Html, "__doPostBack\\(&#39;([^&]*" + Regex.Escape(id) + ")&#39;|__doPostBack\\('([^']*" + Regex.Escape(id) + ")'");
+        Match input = Regex.Match(Html, "<input[^>]*type=\"(submit|image)\"[^>]*name=\"([^\"]*" + Regex.Escape(id) + ")\"");
+        if (input.Success)
+        {
+            if (input.Groups[1].Value == "image") { fields[input.Groups[2].Value + ".x"] = "1"; fields[input.Groups[2].Value + ".y"] = "1"; }
+            else fields[input.Groups[2].Value] = Regex.Match(input.Value, "value=\"([^\"]*)\"").Groups[1].Value;
+        }
+        else if (link.Success) fields["__EVENTTARGET"] = link.Groups[1].Success && link.Groups[1].Value != "" ? link.Groups[1].Value : link.Groups[2].Value;
+        else throw new Exception("No control " + id + " on " + Address + "\n" + Html);
+        return Post(fields);
+    }
+
+    public string PostBack(string eventTarget, string argument)
+    {
+        var fields = new Dictionary<string, string>(Form);
+        fields["__EVENTTARGET"] = eventTarget;
+        fields["__EVENTARGUMENT"] = argument;
+        return Post(fields);
+    }
+
+    public string Post(Dictionary<string, string> fields, HttpContent file = null, string fileField = null)
+    {
+        HttpContent content;
+        if (file == null) content = new FormUrlEncodedContent(fields);
+        else
+        {
+            var multipart = new MultipartFormDataContent();
+            foreach (var field in fields) multipart.Add(new StringContent(field.Value), field.Key);
+            multipart.Add(file, fileField, "upload");
+            content = multipart;
+        }
+        return Read(_client.PostAsync(Address, content).Result);
+    }
+
+    public string Name(string id)
+    {
+        Match m = Regex.Match(Html, "name=\"([^\"]*" + Regex.Escape(id) + "(\\$tb_Value|\\$tbm_Value|\\$cb_Value)?)\"");
+        if (!m.Success) throw new Exception("No field " + id + " on " + Address + "\n" + Html);
+        return m.Groups[1].Value;
+    }
+
+    string Read(HttpResponseMessage response)
+    {
+        Address = response.RequestMessage.RequestUri;
+        Html = response.Content.ReadAsStringAsync().Result;
+        if ((int)response.StatusCode >= 500) throw new Exception(Address + ": " + (int)response.StatusCode + "\n" + Html);
+        Form.Clear();
+        foreach (Match m in Regex.Matches(Html, "<input[^>]*>"))
+        {
+            string type = Regex.Match(m.Value, "type=\"([^\"]*)\"").Groups[1].Value;
+            string name = Regex.Match(m.Value, "name=\"([^\"]*)\"").Groups[1].Value;
+            if (name == "" || type == "submit" || type == "image" || type == "file") continue;
+            if ((type == "checkbox" || type == "radio") && !m.Value.Contains("checked")) continue;
+            Form[name] = WebUtility.HtmlDecode(Regex.Match(m.Value, "value=\"([^\"]*)\"").Groups[1].Value);
+            if (type == "checkbox" && !Regex.IsMatch(m.Value, "value=")) Form[name] = "on";
+        }
+        foreach (Match m in Regex.Matches(Html, "<textarea[^>]*name=\"([^\"]*)\"[^>]*>([^<]*)</textarea>"))
+            Form[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value.TrimStart('\r', '\n'));
+        foreach (Match m in Regex.Matches(Html, "<select[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
+        {
+            Match selected = Regex.Match(m.Groups[2].Value, "<option[^>]*selected=\"selected\"[^>]*value=\"([^\"]*)\"|<option[^>]*value=\"([^\"]*)\"[^>]*selected=\"selected\"");
+            Match first = Regex.Match(m.Groups[2].Value, "<option[^>]*value=\"([^\"]*)\"");
+            if (selected.Success) Form[m.Groups[1].Value] = WebUtility.HtmlDecode(selected.Groups[1].Value + selected.Groups[2].Value);
+            else if (first.Success) Form[m.Groups[1].Value] = WebUtility.HtmlDecode(first.Groups[1].Value);
+        }
+        return Html;
+    }
+}
