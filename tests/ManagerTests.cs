@@ -1,6 +1,5 @@
 using System;
 using System.Configuration;
-using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -39,13 +38,7 @@ public class ManagerTests : IDisposable
         EntityHost.Startup.Register();
         Directory.CreateDirectory(_dir);
         AppDomain.CurrentDomain.SetData("DataDirectory", _dir + Path.DirectorySeparatorChar);
-        string sql = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../site/App_Data/TelroMex.sql"));
-        using (var connection = new SQLiteConnection("Data Source=" + Path.Combine(_dir, "TelroMex.db")))
-        using (var command = new SQLiteCommand(sql, connection))
-        {
-            connection.Open();
-            command.ExecuteNonQuery();
-        }
+        Global.CreateDatabase(Path.Combine(_dir, "TelroMex.db"), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../site/App_Data/TelroMex.sql"));
     }
 
     public void Dispose()

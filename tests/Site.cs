@@ -46,6 +46,8 @@ public sealed class Site : IDisposable
     {
         Process.Start("kill", _process.Id.ToString()).WaitForExit();
         _process.WaitForExit(10000);
+        Directory.Delete(Dir, true);
+        Directory.Delete(Dir + "-run", true);
     }
 }
 
@@ -68,6 +70,7 @@ public class Browser
     {
         _site = site;
         _client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { Timeout = TimeSpan.FromMinutes(3) };
+        _client.DefaultRequestHeaders.Add("User-Agent", "Mozilla/5.0 (X11; Linux x86_64) Chrome/120.0");
     }
 
     public static Browser SignedIn(Site site, string user = "admin", string password = "Admin123!")
