@@ -32,3 +32,9 @@ CREATE TABLE UsersInRoles (
     ApplicationName VARCHAR(255) NOT NULL,
     PRIMARY KEY (Username, Rolename, ApplicationName)
 );
+-- The host's DeleteUser removes only the Users row, whatever deleteAllRelatedData says; the site
+-- deletes with related data, so the user's roles go with the account.
+CREATE TRIGGER Users_Delete AFTER DELETE ON Users
+BEGIN
+    DELETE FROM UsersInRoles WHERE Username = OLD.Username AND ApplicationName = OLD.ApplicationName;
+END;
