@@ -20,15 +20,14 @@ public class SecurityTests
         return Regex.Match(browser.Html, "<input[^>]*name=\"[^\"]*" + Regex.Escape(id) + "\"[^>]*>").Value.Contains("checked");
     }
 
-    /// <summary>Adds a user; a ticked role is posted with its value, as a browser posts a check box list.
-    /// Link buttons that validate render WebForm_DoPostback, so they are posted back by name.</summary>
+    /// <summary>Adds a user, as an administrator or with no role.</summary>
     static void Add(Browser admin, string user, string password, bool administrator)
     {
         admin.Get("/System/Pages/Security/Users.aspx");
         admin.Click("imb_Add");
         admin.Set("ucc_Username", user).Set("tb_Password_Value", password).Set("tb_Password2_Value", password).Set("ucc_Email", user + "@example.org");
-        if (administrator) admin.Set("UserRoles$0", "Administrators");
-        admin.PostBack("ctl00$alleZa_Main$lib_AddOrEdit_Ok", "");
+        if (administrator) admin.Check("UserRoles$0", true);
+        admin.Click("lib_AddOrEdit_Ok");
     }
 
     [Fact]
@@ -52,8 +51,8 @@ public class SecurityTests
         ClickRow(admin, "sec_ann", "imb_Edit");
         Assert.False(Ticked(admin, "UserRoles$0"));
 
-        admin.Set("ucc_Email", "ann@new.org").Set("ucc_Comment", "night shift").Check("ucc_IsApproved", false).Set("UserRoles$0", "Administrators");
-        admin.PostBack("ctl00$alleZa_Main$lib_AddOrEdit_Ok", "");
+        admin.Set("ucc_Email", "ann@new.org").Set("ucc_Comment", "night shift").Check("ucc_IsApproved", false).Check("UserRoles$0", true);
+        admin.Click("lib_AddOrEdit_Ok");
         Assert.Contains("ann@new.org", admin.Html);
         ClickRow(admin, "sec_ann", "imb_Edit");
         Assert.Contains("night shift</textarea>", admin.Html);
@@ -70,9 +69,9 @@ public class SecurityTests
         bob.Get("/System/Pages/MyAccount/Default.aspx");
         Assert.Contains("href=\"ChangePassword.aspx\"", bob.Html);
         bob.Get("/System/Pages/MyAccount/ChangePassword.aspx");
-        bob.Set("ucc_CurrentPassword", "wrong1").Set("tb_Password_Value", "newpass1").Set("tb_Password2_Value", "newpass1").PostBack("ctl00$alleZa_Main$lib_Save", "");
+        bob.Set("ucc_CurrentPassword", "wrong1").Set("tb_Password_Value", "newpass1").Set("tb_Password2_Value", "newpass1").Click("lib_Save");
         Assert.Contains("Password change failed.", bob.Html);
-        bob.Set("ucc_CurrentPassword", "secret1").Set("tb_Password_Value", "newpass1").Set("tb_Password2_Value", "newpass1").PostBack("ctl00$alleZa_Main$lib_Save", "");
+        bob.Set("ucc_CurrentPassword", "secret1").Set("tb_Password_Value", "newpass1").Set("tb_Password2_Value", "newpass1").Click("lib_Save");
         Assert.Contains("Password changed.", bob.Html);
 
         Assert.EndsWith("/Login.aspx", Browser.SignedIn(_site, "sec_bob", "secret1").Address.AbsolutePath);

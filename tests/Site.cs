@@ -93,10 +93,12 @@ public class Browser
         return this;
     }
 
+    /// <summary>Ticks or clears a check box; one of a check box list posts its value, as a browser does.</summary>
     public Browser Check(string id, bool on)
     {
         string name = Name(id);
-        if (on) Form[name] = "on"; else Form.Remove(name);
+        Match value = Regex.Match(Regex.Match(Html, "<input[^>]*name=\"" + Regex.Escape(name) + "\"[^>]*>").Value, "value=\"([^\"]*)\"");
+        if (on) Form[name] = value.Success ? WebUtility.HtmlDecode(value.Groups[1].Value) : "on"; else Form.Remove(name);
         return this;
     }
 
@@ -104,14 +106,14 @@ public class Browser
     public string Click(string id, string argumentFor = null)
     {
         var fields = new Dictionary<string, string>(Form);
-        Match link = Regex.Match(Html, "__doPostBack\\(&#39;([^&]*" + Regex.Escape(id) + ")&#39;|__doPostBack\\('([^']*" + Regex.Escape(id) + ")'");
+        Match link = Regex.Match(Html, "(__doPostBack\\(&#39;|WebForm_DoPostback\\(&quot;)([^&]*" + Regex.Escape(id) + ")&");
         Match input = Regex.Match(Html, "<input[^>]*type=\"(submit|image)\"[^>]*name=\"([^\"]*" + Regex.Escape(id) + ")\"");
         if (input.Success)
         {
             if (input.Groups[1].Value == "image") { fields[input.Groups[2].Value + ".x"] = "1"; fields[input.Groups[2].Value + ".y"] = "1"; }
             else fields[input.Groups[2].Value] = Regex.Match(input.Value, "value=\"([^\"]*)\"").Groups[1].Value;
         }
-        else if (link.Success) fields["__EVENTTARGET"] = link.Groups[1].Success && link.Groups[1].Value != "" ? link.Groups[1].Value : link.Groups[2].Value;
+        else if (link.Success) fields["__EVENTTARGET"] = link.Groups[2].Value;
         else throw new Exception("No control " + id + " on " + Address + "\n" + Html);
         return Post(fields);
     }
