@@ -619,7 +619,7 @@ namespace TelroMex.Business.Logic
 
         public static void MoveFolderWithContent(DirectoryInfo _DirectorySource, DirectoryInfo _DirectoryTarget)
         {
-            if (!_DirectoryTarget.Exists)
+            if (!Directory.Exists(_DirectoryTarget.FullName))
             {
                 _DirectorySource.MoveTo(_DirectoryTarget.FullName);
             }
