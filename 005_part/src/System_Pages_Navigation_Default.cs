@@ -39,12 +39,12 @@ public partial class System_Pages_Navigation_Default : System.Web.UI.Page
         lab_AddOrEdit_Title.Text = Resources.dcCommon.dc_Edit;
         lib_AddOrEdit_Ok.Text = Resources.dcCommon.dc_Edit;
 
-        string text = "";
-        string link = "";
-        string tooltip = "";
-        string target = "";
-        string imagepath = "";
-        Manager.SiteMap.GetByGuid(tv_SiteMap.SelectedValue);
+        alleZa.Business.Model.SiteMapNode node = Manager.SiteMap.GetByGuid(tv_SiteMap.SelectedValue);
+        string text = node.Title;
+        string link = node.Url;
+        string tooltip = node.Description;
+        string target = node.Target;
+        string imagepath = node.ImageUrl;
 
         ucc_AddOrEdit_Text.Value = text;
         ucc_AddOrEdit_Link.Value = link;
@@ -119,6 +119,8 @@ public partial class System_Pages_Navigation_Default : System.Web.UI.Page
     {
         tv_SiteMap.DataBind();
         tv_SiteMap.ExpandAll();
+        // Rebinding drops the tree selection, so the node actions wait for a new one.
+        imb_Add.Visible = imb_Delete.Visible = imb_Edit.Visible = false;
     }
 
     private void ResetAddOrEdit()

@@ -88,8 +88,9 @@ public class System_Pages_Navigation_QuickLink : System.Web.UI.Page
         lab_QuickLinks_AddOrEdit_Title.Text = "";
         lib_QuickLinks_AddOrEdit_Ok.Text = "";
         // Closing the dialog also clears the selected group id, which the link handlers read to
-        // find their group.
+        // find their group, so the group's link list closes with it.
         hf_QuickLinks_SelectedId.Value = "";
+        pan_QuickLink_Title.Visible = false;
         ucc_QuickLinks_AddOrEdit_Active.Value = false;
         ucc_QuickLinks_AddOrEdit_Description.Value = "";
         ucc_QuickLinks_AddOrEdit_Name.Value= "";
@@ -99,6 +100,7 @@ public class System_Pages_Navigation_QuickLink : System.Web.UI.Page
     {
         pan_QuickLinks_Delete.Visible = false;
         hf_QuickLinks_SelectedId.Value = "";
+        pan_QuickLink_Title.Visible = false;
     }
 
     private void ResetQuickLinkAddOrEdit()

@@ -60,6 +60,7 @@ namespace TelroMex.Business.Manager
 
             lQuickLink.Ordering = _QuickLink.Ordering;
             lQuickLink.Target = _QuickLink.Target;
+            lQuickLink.Description = _QuickLink.Description;
             lQuickLink.Title = _QuickLink.Title;
             lQuickLink.Url = _QuickLink.Url;
 
