@@ -19,6 +19,7 @@ public partial class System_Pages_Settings_Extensions : System.Web.UI.Page
     {
         // Open add panel
         this.pan_AddOrEdit.Visible = true;
+        this.hf_AddOrEdit_Ext.Value = "";
         this.lab_AddOrEdit_Title.Text = this.lib_AddOrEdit_Ok.Text = Resources.dcCommon.dc_Add;
         this.ucc_AddOrEdit_Ext.ReadOnly = false;
     }
@@ -47,15 +48,13 @@ public partial class System_Pages_Settings_Extensions : System.Web.UI.Page
 
         // Check if type exists for this extension
         this.cb_AddOrEdit_New_CanCreate_Value.Checked = foundExtension.AllowCreate;
-        if (this.cb_AddOrEdit_New_CanCreate_Value.Checked)
-            this.pan_AddOrEdit_New_Type.Visible = true;
+        this.pan_AddOrEdit_New_Type.Visible = this.cb_AddOrEdit_New_CanCreate_Value.Checked;
         if (foundExtension.ExtType.ToString() != "")
             this.rbl_AddOrEdit_New_Type_Value.SelectedValue = foundExtension.ExtType.ToString();
-        if (this.rbl_AddOrEdit_New_Type_Value.SelectedValue == TelroMex.Business.Model.Extension.Type.AsCopyOfTemplate.ToString())
-            this.ucc_AddOrEdit_New_TemplateUrl.Visible = true;
+        this.ucc_AddOrEdit_New_TemplateUrl.Visible = this.rbl_AddOrEdit_New_Type_Value.SelectedValue == TelroMex.Business.Model.Extension.Type.AsCopyOfTemplate.ToString();
         // The address is filled even when its box stays hidden, so it reappears if the type is
         // switched to copy-of-template.
-        this.ucc_AddOrEdit_New_TemplateUrl.Value = foundExtension.TemplateUrl;
+        this.ucc_AddOrEdit_New_TemplateUrl.Value = foundExtension.TemplateUrl ?? "";
     }
 
     protected void imb_Delete_Click(object sender, System.Web.UI.ImageClickEventArgs e)
