@@ -1,9 +1,10 @@
-// Stand-in for AjaxControlToolkit's HTML editor: a plain text area that edits the HTML source.
+// Stand-in for AjaxControlToolkit's HTML editor: a plain text area that edits the HTML source
+// (rendered by the host fix for multi-line text boxes).
 using System.Web.UI.WebControls;
 
 namespace AjaxControlToolkit.HTMLEditor
 {
-    public class Editor : TextBox
+    public class Editor : System.Web.UI.WebControls.WebParts.MultiLineTextBox
     {
         public Editor()
         {

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/System/system.master" Inherits="System_Pages_Content_BlogManager" Title="Blog manager" %>
+<%@ Page Language="C#" MasterPageFile="~/System/system.master" Inherits="System_Pages_Content_BlogManager" ValidateRequest="false" Title="Blog manager" %>
 <%@ Register Src="~/System/Controls/FieldTemplates/SinglelineText.ascx" TagName="SinglelineText" TagPrefix="ucc" %>
 <%@ Register Src="~/System/Controls/FieldTemplates/MultilineText.ascx" TagName="MultilineText" TagPrefix="ucc" %>
 <%@ Register Src="~/System/Controls/FieldTemplates/RichText.ascx" TagName="RichText" TagPrefix="ucc" %>
