@@ -157,7 +157,7 @@ public class ContentTests
         b.Get("/System/Pages/Content/BlogManager.aspx");
         b.Click("imb_Blog_Add");
         b.Set("ucc_Blog_AddOrEdit_Name", "News").Set("ucc_Blog_AddOrEdit_Description", "All news");
-        Submit(b, "lib_Blog_AddOrEdit_Ok");
+        b.Click("lib_Blog_AddOrEdit_Ok");
         string blog = Sql("SELECT ID FROM Blog WHERE Name = @p0 AND Description = @p1 AND CreatedBy = @p2", "News", "All news", "admin");
 
         b.Click(Row(b, "gv_Blog", "News") + "imb_Blog_Edit");
@@ -176,17 +176,17 @@ public class ContentTests
         Assert.Matches("<option[^>]*>Sports</option>\\s*</select>", b.Html);
         Assert.Equal("Sports", Sql("SELECT group_concat(Title) FROM BlogCategory WHERE ID_Blog = @p0", blog));
         b.Set("ucc_Blog_AddOrEdit_Name", "World news");
-        Submit(b, "lib_Blog_AddOrEdit_Ok");
+        b.Click("lib_Blog_AddOrEdit_Ok");
         Assert.Equal("World news", Sql("SELECT Name FROM Blog WHERE ID = @p0 AND ModifiedBy = @p1", blog, "admin"));
 
         b.Click(Row(b, "gv_Blog", "World news") + "imb_Blog_Posts");
         Assert.Contains(Resources.dcCommon.dc_PostsFor + " <strong>World news</strong>", b.Html);
         b.Click("imb_BlogPost_Add");
         b.Set("ucc_BlogPost_AddOrEdit_Title", "First").Set("ucc_BlogPost_AddOrEdit_Text$edt_Value", "Hello");
-        Submit(b, "lib_BlogPost_AddOrEdit_Ok");
+        b.Click("lib_BlogPost_AddOrEdit_Ok");
         b.Click(Row(b, "gv_BlogPost", "First") + "imb_BlogPost_Edit");
         b.Set("ucc_BlogPost_AddOrEdit_Title", "First post");
-        Submit(b, "lib_BlogPost_AddOrEdit_Ok");
+        b.Click("lib_BlogPost_AddOrEdit_Ok");
         Assert.Equal("First post", Sql("SELECT Title FROM BlogPost WHERE ID_Blog = @p0 AND ID_BlogCategory = @p1 AND Text LIKE @p2", blog, sport, "%Hello"));
         b.Click(Row(b, "gv_BlogPost", "First post") + "imb_BlogPost_Delete");
         b.Click("lib_BlogPost_Delete_Ok");
@@ -208,12 +208,6 @@ public class ContentTests
             connection.Open();
             return Convert.ToString(command.ExecuteScalar());
         }
-    }
-
-    /// <summary>Link buttons that validate post through WebForm_DoPostback, which Browser.Click does not read.</summary>
-    static void Submit(Browser b, string id)
-    {
-        b.PostBack(Regex.Match(b.Html, "WebForm_DoPostback\\(&quot;([^&]*" + Regex.Escape(id) + ")&quot;").Groups[1].Value, "");
     }
 
     static string Text(Browser b, string id) { return System.Net.WebUtility.HtmlDecode(Regex.Match(b.Html, id + "\"[^>]*>([^<]*)<").Groups[1].Value); }
@@ -251,7 +245,7 @@ public class ContentTests
     {
         b.Click("imb_NewFolder");
         b.Set("ucc_NewFolder_Name", name);
-        Submit(b, "lib_NewFolder_Create");
+        b.Click("lib_NewFolder_Create");
         Assert.Equal("Directory successfully created", Text(b, "ucc_MessageBox_lb"));
     }
 
@@ -267,7 +261,7 @@ public class ContentTests
         }
         if (title != null) b.Set("ucc_NewFile_PageTitle", title);
         if (zone) b.Check("ucc_NewFile_UseWpZone", true);
-        Submit(b.Set("ucc_NewFile_Name", name), "lib_NewFile_Create");
+        b.Set("ucc_NewFile_Name", name).Click("lib_NewFile_Create");
         return Text(b, "ucc_MessageBox_lb");
     }
 

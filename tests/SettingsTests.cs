@@ -12,14 +12,6 @@ public class SettingsTests
     readonly Site _site;
     public SettingsTests(Site site) { _site = site; }
 
-    /// <summary>Link buttons that validate post through WebForm_DoPostback, which Browser.Click does not read.</summary>
-    static string Press(Browser b, string id)
-    {
-        Match link = Regex.Match(b.Html, "WebForm_DoPostback\\(&quot;([^&]*" + Regex.Escape(id) + ")&quot;");
-        Assert.True(link.Success, "No link button " + id);
-        return b.PostBack(link.Groups[1].Value, "");
-    }
-
     static string Field(Browser b, string id) { return b.Form.ContainsKey(b.Name(id)) ? b.Form[b.Name(id)] : null; }
 
     /// <summary>The page arms the browser's required-field check of the field, which refuses the post while it is empty.</summary>
@@ -45,7 +37,7 @@ public class SettingsTests
         b.Set("ucc_Site_Title", "Shop").Check("ucc_Site_GenerateMeta", true).Set("ucc_Site_Descritpion", "Fine goods")
             .Set("ucc_Site_Keywords", "goods").Set("ucc_Site_ReVisit", "14").Set("ddl_Site_RobotToDo_Value", "noindex, follow")
             .Set("ucc_Site_Author", "Ann").Set("ucc_Site_Copyrights", "(c) Ann");
-        Press(b, "lib_SaveSiteDetails");
+        b.Click("lib_SaveSiteDetails");
         Assert.Contains(Resources.dcCommon.dc_SettingSuccessfullySaved, b.Html);
         b.Get("/System/Pages/Settings/SiteDetails.aspx");
         Assert.Equal("Shop", Field(b, "ucc_Site_Title"));
@@ -60,7 +52,7 @@ public class SettingsTests
             Assert.Contains("<meta name='" + meta + "'>", page);
 
         b.Check("ucc_Site_GenerateMeta", false);
-        Press(b, "lib_SaveSiteDetails");
+        b.Click("lib_SaveSiteDetails");
         page = new Browser(_site).Get("/Web/MetaProbe.aspx");
         Assert.Matches("<title>\\s*Shop - Home\\s*</title>", page);
         Assert.DoesNotContain("<meta", page);
@@ -80,13 +72,13 @@ public class SettingsTests
         b.PostBack(tree, Regex.Match(b.Html, "&#39;(sel\\|0_\\d+)&#39;\\)\">Welcome.aspx<").Groups[1].Value);
         b.Click("lib_OK");
         Assert.Equal("~/Web/Welcome.aspx", Field(b, "ucc_WelcomePage_Path"));
-        Press(b, "lib_WelcomePage_Save");
+        b.Click("lib_WelcomePage_Save");
         Assert.Contains(Resources.dcCommon.dc_SettingSuccessfullySaved, b.Html);
         b.Get("/System/Pages/Settings/WelcomePage.aspx");
         Assert.Equal("~/Web/Welcome.aspx", Field(b, "ucc_WelcomePage_Path"));
 
         b.Set("ucc_WelcomePage_Path", "~/Web/Default.aspx");
-        Press(b, "lib_WelcomePage_Save");
+        b.Click("lib_WelcomePage_Save");
     }
 
     [Fact]
@@ -97,7 +89,7 @@ public class SettingsTests
         Assert.Equal("", Field(b, "ucc_SMTP_Host"));
 
         b.Set("ucc_SMTP_Host", "smtp.shop.test").Set("ucc_SMTP_From", "site@shop.test").Set("ucc_SMTP_Username", "mailer").Set("ucc_SMTP_Password", "secret");
-        Press(b, "lib_Save");
+        b.Click("lib_Save");
         Assert.Contains(Resources.dcCommon.dc_SettingSuccessfullySaved, b.Html);
         b.Get("/System/Pages/Settings/Email.aspx");
         Assert.Equal("smtp.shop.test", Field(b, "ucc_SMTP_Host"));
@@ -117,13 +109,13 @@ public class SettingsTests
         b.PostBack(b.Name("rbl_AddOrEdit_New_Type_Value"), "");
         Assert.True(Required(b, "ucc_AddOrEdit_New_TemplateUrl"));
         b.Set("ucc_AddOrEdit_New_TemplateUrl", "~/Web/Default.aspx");
-        Press(b, "lib_AddOrEdit_Ok");
+        b.Click("lib_AddOrEdit_Ok");
         Assert.Matches(">tpl</td><td>Template page</td>.*?>AsCopyOfTemplate</td>", b.Html);
 
         b.Click(EditOf(b, "tpl"));
         Assert.Equal("~/Web/Default.aspx", Field(b, "ucc_AddOrEdit_New_TemplateUrl"));
         b.Set("ucc_AddOrEdit_Name", "Shop template");
-        Press(b, "lib_AddOrEdit_Ok");
+        b.Click("lib_AddOrEdit_Ok");
         Assert.Matches(">tpl</td><td>Shop template</td>.*?>AsCopyOfTemplate</td>", b.Html);
 
         // Editing an extension without a type after one with a template hides the template box again,
@@ -132,7 +124,7 @@ public class SettingsTests
         Assert.DoesNotContain("ucc_AddOrEdit_New_TemplateUrl$tb_Value", b.Html);
         b.Click("imb_Add");
         b.Set("ucc_AddOrEdit_Ext", "webp").Set("ucc_AddOrEdit_Name", "WebP image");
-        Press(b, "lib_AddOrEdit_Ok");
+        b.Click("lib_AddOrEdit_Ok");
         Assert.Contains(">jpg</td><td>JPEG image</td>", b.Html);
         Assert.Matches(">webp</td><td>WebP image</td>.*?>Undefined</td>", b.Html);
 
