@@ -1,12 +1,14 @@
 #!/usr/bin/env bash
 # Starts the built site (see README) on http://127.0.0.1:$PORT/ : nginx in front of Mono's FastCGI server.
 # Settings: PORT (default 8080), SITE_DIR (default ./site), RUN_DIR (nginx files and logs, default ./run/$PORT).
+# A mail server (Debian's python3-aiosmtpd) on port PORT+2 keeps the site's mail in RUN_DIR/mail (a Maildir).
 set -e
 ROOT=$(cd "$(dirname "$0")" && pwd)
 PORT=${PORT:-8080}
 SITE_DIR=$(cd "${SITE_DIR:-$ROOT/site}" && pwd)
 RUN_DIR=${RUN_DIR:-$ROOT/run/$PORT}
 FCGI_PORT=$((PORT + 1))
+MAIL_PORT=$((PORT + 2))
 mkdir -p "$RUN_DIR/logs" "$RUN_DIR/temp"
 RUN_DIR=$(cd "$RUN_DIR" && pwd)
 
@@ -37,7 +39,12 @@ http {
 }
 CONF
 
+cat > "$SITE_DIR/App_Data/smtp.config" <<CONF
+<smtp from="webmaster@localhost" deliveryMethod="Network"><network host="127.0.0.1" port="$MAIL_PORT" /></smtp>
+CONF
+
 trap 'kill $(jobs -p) 2>/dev/null' EXIT INT TERM
+/usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:$MAIL_PORT -c aiosmtpd.handlers.Mailbox "$RUN_DIR/mail" &
 cd "$SITE_DIR"
 MONO_IOMAP=all fastcgi-mono-server4 --applications=/:"$SITE_DIR" --socket=tcp:127.0.0.1:$FCGI_PORT &
 nginx -c "$RUN_DIR/nginx.conf" -p "$RUN_DIR" -g 'daemon off;' &
