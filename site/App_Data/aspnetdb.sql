@@ -1,4 +1,5 @@
 -- Tables of the host's SQLite membership and role providers (column names as their SQL uses them).
+-- Its ResetPassword reads PasswordAnswer as a string, so a user made without one gets an empty answer.
 CREATE TABLE Users (
     pId CHAR(36) NOT NULL PRIMARY KEY,
     Username VARCHAR(255) NOT NULL,
@@ -7,7 +8,7 @@ CREATE TABLE Users (
     Comment VARCHAR(128),
     Password VARCHAR(255) NOT NULL,
     PasswordQuestion VARCHAR(255),
-    PasswordAnswer VARCHAR(255),
+    PasswordAnswer VARCHAR(255) NOT NULL ON CONFLICT REPLACE DEFAULT '',
     IsApproved BOOLEAN,
     LastActivityDate DATETIME,
     LastLoginDate DATETIME,

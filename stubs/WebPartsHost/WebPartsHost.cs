@@ -58,6 +58,7 @@ namespace System.Web.UI.WebControls.WebParts
             base.OnInit(e);
             Page.Items[typeof(WebPartManager)] = this;
             Page.RegisterRequiresControlState(this);
+            Page.InitComplete += delegate { WebPartAdapter.Build(Page); };
             Page.PreRenderComplete += delegate { WebPartAdapter.Attach(Page); };
         }
 

@@ -53,12 +53,6 @@ namespace System.Web.UI.WebControls.WebParts
             ZoneRendering.Manager(this).Zones.Add(this);
         }
 
-        protected override void OnLoad(EventArgs e)
-        {
-            base.OnLoad(e);
-            EnsureChildControls();
-        }
-
         /// <summary>The parts of the zone's template, then those added to it on this page, with their stored values.</summary>
         protected override void CreateChildControls()
         {
@@ -237,6 +231,8 @@ namespace System.Web.UI.WebControls.WebParts
             {
                 WebPartToEditField.SetValue(editor, _part);
                 ZoneField.SetValue(editor, this);
+                // The editors are built anew from the part on every request; their state is not kept.
+                editor.EnableViewState = false;
                 Controls.Add(editor);
                 _editorParts.Add(editor);
             }
@@ -362,6 +358,20 @@ namespace System.Web.UI.WebControls.WebParts
     class WebPartAdapter : System.Web.UI.Adapters.ControlAdapter
     {
         const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        /// <summary>
+        /// Builds every part with its children before the page's state is loaded, so that the controls inside
+        /// parts that keep control state (menus, login controls) are registered in the same order on every request.
+        /// </summary>
+        internal static void Build(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                if (child is WebPart) child.FindControl("_");
+                else if (child is WebPartZone) foreach (WebPart part in ((WebPartZone)child).WebParts.ToList()) part.FindControl("_");
+                else Build(child);
+            }
+        }
 
         internal static void Attach(Control control)
         {

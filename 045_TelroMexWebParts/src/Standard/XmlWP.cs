@@ -40,8 +40,9 @@ namespace TelroMex.WebParts.Standard
         {
             this.Controls.Clear();
             _Xml = new Xml();
-            _Xml.DocumentSource = _DocumentSource;
-            _Xml.TransformSource = _TransformSource;
+            // Mono's Xml control loads any source that is set, an empty one too.
+            if (_DocumentSource != "") _Xml.DocumentSource = _DocumentSource;
+            if (_TransformSource != "") _Xml.TransformSource = _TransformSource;
             this.Controls.Add(_Xml);
         }
     }
