@@ -157,7 +157,8 @@ namespace System.Web.UI.WebControls.WebParts
             _add.Click += delegate
             {
                 WebPartManager manager = ZoneRendering.Manager(this);
-                WebPartZone zone = manager.Zones.First(z => z.ID == _zones.SelectedValue);
+                WebPartZone zone = manager.Zones.FirstOrDefault(z => z.ID == _zones.SelectedValue);
+                if (zone == null) return;
                 foreach (var item in _catalogs.SelectMany(c => c.Value).Where(i => i.Key.Checked))
                 {
                     manager.AddWebPart(item.Value.GetType(), item.Value.Title, zone);
