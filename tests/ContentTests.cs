@@ -46,11 +46,13 @@ public class ContentTests
             Assert.Equal("Page successfully created", NewFile(b, "aspx", "child", "Child page", "~/Web/fm/own.master"));
             Assert.Equal("MasterPage successfully created", NewFile(b, "master", "zone", zone: true));
             Assert.Equal("MasterPage successfully created", NewFile(b, "master", "nested", master: "~/Web/fm/own.master"));
-            Assert.Equal(new[] { "child.aspx", "copy.tpl", "nested.master", "notes.txt", "own.master", "plain.aspx", "sub", "zone.master" }, Names(b).OrderBy(n => n));
+            Assert.Equal("Page successfully created", NewFile(b, "aspx", "zoned", "Zoned page", "~/Web/fm/zone.master"));
+            Assert.Equal(new[] { "child.aspx", "copy.tpl", "nested.master", "notes.txt", "own.master", "plain.aspx", "sub", "zone.master", "zoned.aspx" }, Names(b).OrderBy(n => n));
             Assert.Equal("", File.ReadAllText(_site.Physical("~/Web/fm/notes.txt")));
             Assert.Equal(File.ReadAllText(_site.Physical("~/System/FormTemplates/aspx.txt")), File.ReadAllText(_site.Physical("~/Web/fm/copy.tpl")));
             Assert.Contains("Plain page", new Browser(_site).Get("/Web/fm/plain.aspx"));
             Assert.Matches("(?s)Child page.*own master", new Browser(_site).Get("/Web/fm/child.aspx"));
+            Assert.Contains("Zoned page", new Browser(_site).Get("/Web/fm/zoned.aspx"));
             string zone = File.ReadAllText(_site.Physical("~/Web/fm/zone.master")), nested = File.ReadAllText(_site.Physical("~/Web/fm/nested.master"));
             Assert.Contains("<%@ Register Src=\"~/System/Controls/Common/CatalogZone.ascx\"", zone);
             Assert.Contains("<asp:WebPartZone ID=\"wpz\"", zone);

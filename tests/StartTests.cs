@@ -18,6 +18,10 @@ public class StartTests
         HttpResponseMessage response = client.GetAsync(_site.Url + "/").Result;
         Assert.Equal(302, (int)response.StatusCode);
         Assert.EndsWith("/Web/Default.aspx", response.Headers.Location.OriginalString);
+
+        var browser = new Browser(_site);
+        browser.Get("/");
+        Assert.Matches("<title>[^<]* - Welcome\\s*</title>", browser.Html);
     }
 
     [Fact]
