@@ -7,17 +7,7 @@ using System.Web.UI;
 
 namespace AjaxControlToolkit
 {
-    public class AsyncFileUploadEventArgs : EventArgs
-    {
-        public AsyncFileUploadEventArgs(string fileName, string fileSize)
-        {
-            FileName = fileName;
-            FileSize = fileSize;
-        }
-
-        public string FileName { get; private set; }
-        public string FileSize { get; private set; }
-    }
+    public class AsyncFileUploadEventArgs : EventArgs { }
 
     public class AsyncFileUpload : Control, IPostBackDataHandler
     {
@@ -72,9 +62,8 @@ namespace AjaxControlToolkit
 
         public void RaisePostDataChangedEvent()
         {
-            AsyncFileUploadEventArgs args = new AsyncFileUploadEventArgs(FileName, _PostedFile.ContentLength.ToString());
             EventHandler<AsyncFileUploadEventArgs> handler = HasFile ? UploadedComplete : UploadedFileError;
-            if (handler != null) handler(this, args);
+            if (handler != null) handler(this, new AsyncFileUploadEventArgs());
         }
     }
 }

@@ -45,6 +45,5 @@ namespace AjaxControlToolkit
     public class CalendarExtender : ExtenderControlBase
     {
         public string PopupButtonID { get; set; }
-        public string Format { get; set; }
     }
 }

@@ -348,10 +348,7 @@ namespace System.Web.UI.WebControls.WebParts
 
     /// <summary>No part of this site has connection points, so connect mode has nothing to show here.</summary>
     public class ConnectionsZone : Control { }
-}
 
-namespace System.Web.UI.WebControls.WebParts
-{
     /// <summary>
     /// Renders a web part placed outside a zone (as the pages' navigation menu is) through its children: the
     /// manager sets it as the part's adapter (Mono's private Control.adapter) once the page is ready to render.
