@@ -89,7 +89,7 @@ namespace TelroMex.WebParts.Standard
                 _lit_Script.Text += "function SaveHtmlValue() { ";
                 _lit_Script.Text += "var _hf_HtmlValue = document.getElementById('" + _part.ID + "_hf_HtmlValue');";
                 _lit_Script.Text += "var _Content = document.getElementById('" + _part.ID + "_Content');";
-                _lit_Script.Text += "var _Window = document.frames('elm1_ifr');";
+                _lit_Script.Text += "var _Window = window.frames['elm1_ifr'];";
                 _lit_Script.Text += "var _WindowBody = _Window.document.body;";
                 _lit_Script.Text += "_hf_HtmlValue.value = encodeURIComponent(_WindowBody.innerHTML);";
                 _lit_Script.Text += "HideHtmlEditor();";
@@ -98,7 +98,7 @@ namespace TelroMex.WebParts.Standard
                 _lit_Script.Text += "function LoadHtmlValue() { ";
                 _lit_Script.Text += "var _hf_HtmlValue = document.getElementById('" + _part.ID + "_hf_HtmlValue');";
                 _lit_Script.Text += "var _Content = document.getElementById('" + _part.ID + "_Content');";
-                _lit_Script.Text += "var _Window = document.frames('elm1_ifr');";
+                _lit_Script.Text += "var _Window = window.frames['elm1_ifr'];";
                 _lit_Script.Text += "var _WindowBody = _Window.document.body;";
                 _lit_Script.Text += "_WindowBody.innerHTML = decodeURIComponent(_hf_HtmlValue.value);";
                 _lit_Script.Text += "ShowHtmlEditor();";
