@@ -193,3 +193,6 @@ INSERT INTO "Extension" (Ext, Name, BigIconUrl, SmallIconUrl, AllowUpload, Allow
     ('zip', 'ZIP archive', '~/System/Design/ico/Extensions/zip_big.gif', '~/System/Design/ico/Extensions/zip_small.gif', 1, 1, 0, NULL, 0, 'Undefined'),
     ('cs', 'C# code', '~/System/Design/ico/Extensions/cs_big.gif', '~/System/Design/ico/Extensions/cs_small.gif', 0, 0, 0, NULL, 1, 'Undefined'),
     ('config', 'Configuration file', '~/System/Design/ico/Extensions/config_big.gif', '~/System/Design/ico/Extensions/config_small.gif', 0, 0, 0, NULL, 1, 'Undefined');
+
+-- A new site's navigation: one Home node at the welcome page, so that the menus have an item.
+INSERT INTO "SiteMapNode" (Title, Url, Ordering) VALUES ('Home', '~/Web/Default.aspx', 1);

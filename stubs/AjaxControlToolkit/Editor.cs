@@ -4,7 +4,7 @@ using System.Web.UI.WebControls;
 
 namespace AjaxControlToolkit.HTMLEditor
 {
-    public class Editor : System.Web.UI.WebControls.WebParts.MultiLineTextBox
+    public class Editor : TextBox
     {
         public Editor()
         {

@@ -35,6 +35,8 @@ namespace TelroMex.WebParts.Login
 
             // A new control is built each time, so the latest saved CssClass is applied.
             _ChangePassword = new ChangePassword();
+            // The ID names the control's validation group, so that login parts on one page validate apart.
+            _ChangePassword.ID = "ChangePassword";
             _ChangePassword.CssClass = _CssClass;
             Controls.Add(_ChangePassword);
         }
