@@ -37,13 +37,14 @@ public partial class System_Controls_Common_MetaTag : System.Web.UI.UserControl
 
                 if (objPersonal.GenerateMeta == true)
                 {
-                    // ReVisit is written with " Days" appended, so 7 gives content='7 Days'.
-                    string MetaTags = "<meta name='description' content='" + objPersonal.Description + "'>" +
-                          "\n\r<meta name='keywords' content='" + objPersonal.Keywords + "'>\n\r" +
+                    // ReVisit is written with " Days" appended, so 7 gives content='7 Days'. The texts are
+                    // attribute-encoded, so an apostrophe stays inside its single-quoted attribute.
+                    string MetaTags = "<meta name='description' content='" + HttpUtility.HtmlAttributeEncode(objPersonal.Description) + "'>" +
+                          "\n\r<meta name='keywords' content='" + HttpUtility.HtmlAttributeEncode(objPersonal.Keywords) + "'>\n\r" +
                           "<meta name='revisit-after' content='" + objPersonal.ReVisit + " Days'>\n\r" +
-                          "<meta name='Robots' content='" + objPersonal.RobotToDo + "'>\n\r" +
-                          "<meta name='author' content='" + objPersonal.Author + "'>\n\r" +
-                          "<meta name='copyright' content='" + objPersonal.Copyrights + "'>\n\r";
+                          "<meta name='Robots' content='" + HttpUtility.HtmlAttributeEncode(objPersonal.RobotToDo) + "'>\n\r" +
+                          "<meta name='author' content='" + HttpUtility.HtmlAttributeEncode(objPersonal.Author) + "'>\n\r" +
+                          "<meta name='copyright' content='" + HttpUtility.HtmlAttributeEncode(objPersonal.Copyrights) + "'>\n\r";
                     lit_MetaTags.Text = MetaTags;
                 }
             }

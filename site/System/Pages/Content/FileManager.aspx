@@ -130,6 +130,14 @@
                 </Columns>
             </asp:GridView>
         </ContentTemplate>
+        <%-- Mono drops a nested panel's output when its parent is not refreshed: the master page picker's
+             postbacks refresh this panel too. --%>
+        <Triggers>
+            <asp:AsyncPostBackTrigger ControlID="ucc_NewFile_MasterPagePath$libSelectPath" />
+            <asp:AsyncPostBackTrigger ControlID="ucc_NewFile_MasterPagePath$FileManager$FileManager_TreeView" />
+            <asp:AsyncPostBackTrigger ControlID="ucc_NewFile_MasterPagePath$lib_OK" />
+            <asp:AsyncPostBackTrigger ControlID="ucc_NewFile_MasterPagePath$lib_Cancel" />
+        </Triggers>
     </asp:UpdatePanel>
 
     <div class="upload">
