@@ -89,6 +89,28 @@ public class ContentTests
     }
 
     [Fact]
+    public void NewPageOnAMasterPickedThroughSelectPath()
+    {
+        using (Chrome chrome = Chrome.SignedIn(_site))
+        {
+            chrome.Get("/System/Pages/Content/FileManager.aspx");
+            chrome.Click("input[id$='imb_NewFile']");
+            chrome.Until(() => chrome.Driver.FindElements(OpenQA.Selenium.By.CssSelector("a[id*='lib_Select']")).FirstOrDefault(a => a.Text.Contains(".aspx"))).Click();
+            chrome.Click("a[id$='lib_NewFile_Next']");
+            chrome.Type("input[id$='ucc_NewFile_Name_tb_Value']", "picked").Type("input[id$='ucc_NewFile_PageTitle_tb_Value']", "Picked page");
+            chrome.Click("input[id$='cb_NewFile_UseMasterPage_Value']").Click("a[id$='libSelectPath']");
+            chrome.Click("a[id$='FileManager_TreeView_0_txt']");
+            chrome.Until(() => chrome.Driver.FindElements(OpenQA.Selenium.By.CssSelector("[id$='FileManager_TreeView'] a")).FirstOrDefault(a => a.Text == "Site.master")).Click();
+            chrome.Click("a[id$='lib_OK']");
+            Assert.Equal("~/Web/Site.master", chrome.Find("input[id$='ucc_NewFile_MasterPagePath_tb_Value']").GetAttribute("value"));
+            chrome.Click("a[id$='lib_NewFile_Create']");
+            chrome.Until(() => File.Exists(_site.Physical("~/Web/picked.aspx")));
+        }
+        Assert.Contains("MasterPageFile=\"~/Web/Site.master\"", File.ReadAllText(_site.Physical("~/Web/picked.aspx")));
+        Assert.Matches("(?s)<title>[^<]*Picked page\\s*</title>.*id=\"ctl00_wpz\"", new Browser(_site).Get("/Web/picked.aspx"));
+    }
+
+    [Fact]
     public void CopyAndMoveKeepOrOverwriteWhatIsThere()
     {
         foreach (string dir in new[] { "a", "b" })

@@ -232,8 +232,9 @@ public class ManagerTests : IDisposable
     [Fact]
     public void SiteMapNodeManager()
     {
-        var root = new Model.SiteMapNode { Title = "Home", Url = "~/Web/Default.aspx", Ordering = 1 };
-        SiteMapNode.Create(root);
+        // A new site's navigation has its Home node at the welcome page.
+        Model.SiteMapNode root = SiteMapNode.GetRootNodes().Single();
+        Assert.Equal("~/Web/Default.aspx", root.Url);
         SiteMapNode.Create(new Model.SiteMapNode { Title = "Other", Ordering = 2 });
         var child = new Model.SiteMapNode { ID_SiteMapNode = root.ID, Title = "About" };
         SiteMapNode.Create(child);

@@ -21,7 +21,7 @@ public class SecurityTests
     }
 
     /// <summary>Adds a user, as an administrator or with no role.</summary>
-    static void Add(Browser admin, string user, string password, bool administrator)
+    internal static void Add(Browser admin, string user, string password, bool administrator)
     {
         admin.Get("/System/Pages/Security/Users.aspx");
         admin.Click("imb_Add");

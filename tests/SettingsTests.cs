@@ -34,9 +34,9 @@ public class SettingsTests
         Assert.True(Required(b, "ucc_Site_Title"));
         Assert.False(Required(b, "ucc_Site_Author"));
 
-        b.Set("ucc_Site_Title", "Shop").Check("ucc_Site_GenerateMeta", true).Set("ucc_Site_Descritpion", "Fine goods")
+        b.Set("ucc_Site_Title", "Shop").Check("ucc_Site_GenerateMeta", true).Set("ucc_Site_Descritpion", "Acme's widgets")
             .Set("ucc_Site_Keywords", "goods").Set("ucc_Site_ReVisit", "14").Set("ddl_Site_RobotToDo_Value", "noindex, follow")
-            .Set("ucc_Site_Author", "Ann").Set("ucc_Site_Copyrights", "(c) Ann");
+            .Set("ucc_Site_Author", "O'Brien").Set("ucc_Site_Copyrights", "(c) Ann");
         b.Click("lib_SaveSiteDetails");
         Assert.Contains(Resources.dcCommon.dc_SettingSuccessfullySaved, b.Html);
         b.Get("/System/Pages/Settings/SiteDetails.aspx");
@@ -47,8 +47,8 @@ public class SettingsTests
 
         string page = new Browser(_site).Get("/Web/MetaProbe.aspx");
         Assert.Matches("<title>\\s*Shop - Home\\s*</title>", page);
-        foreach (string meta in new[] { "description' content='Fine goods", "keywords' content='goods", "revisit-after' content='14 Days",
-            "Robots' content='noindex, follow", "author' content='Ann", "copyright' content='(c) Ann" })
+        foreach (string meta in new[] { "description' content='Acme&#39;s widgets", "keywords' content='goods", "revisit-after' content='14 Days",
+            "Robots' content='noindex, follow", "author' content='O&#39;Brien", "copyright' content='(c) Ann" })
             Assert.Contains("<meta name='" + meta + "'>", page);
 
         b.Check("ucc_Site_GenerateMeta", false);

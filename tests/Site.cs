@@ -2,10 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
 using System.Threading;
+using OpenQA.Selenium;
+using OpenQA.Selenium.Chrome;
 using Xunit;
 
 /// <summary>
@@ -173,4 +176,76 @@ public class Browser
         }
         return Html;
     }
+}
+
+/// <summary>
+/// Debian's headless Chromium through its chromedriver, for what only a browser does: scripts, client
+/// validation, partial updates.
+/// </summary>
+public sealed class Chrome : IDisposable
+{
+    readonly Site _site;
+    public readonly ChromeDriver Driver;
+
+    public Chrome(Site site)
+    {
+        _site = site;
+        var options = new ChromeOptions { BinaryLocation = "/usr/bin/chromium" };
+        options.AddArguments("--headless", "--no-sandbox", "--disable-gpu", "--disable-quic", "--no-first-run", "--disable-background-networking",
+            "--disable-component-update", "--disable-sync", "--window-size=1280,1024");
+        ChromeDriverService service = ChromeDriverService.CreateDefaultService("/usr/bin", "chromedriver");
+        service.SuppressInitialDiagnosticInformation = true;
+        Driver = new ChromeDriver(service, options);
+    }
+
+    public static Chrome SignedIn(Site site)
+    {
+        var chrome = new Chrome(site);
+        chrome.Get("/Login.aspx");
+        chrome.Type("input[name$='ucc_Username$tb_Value']", "admin").Type("input[name$='ucc_Password$tb_Value']", "Admin123!").Click("[id$='btn_Login']");
+        return chrome;
+    }
+
+    public void Get(string path) { Driver.Navigate().GoToUrl(_site.Url + path); }
+
+    public object Script(string script, params object[] arguments) { return Driver.ExecuteScript(script, arguments); }
+
+    /// <summary>Waits up to ten seconds for the condition to give something other than null or false.</summary>
+    public T Until<T>(Func<T> condition)
+    {
+        for (DateTime end = DateTime.Now.AddSeconds(10); ; Thread.Sleep(100))
+        {
+            try
+            {
+                T value = condition();
+                if (value != null && !(value is bool && !(bool)(object)value)) return value;
+            }
+            catch (WebDriverException) when (DateTime.Now < end) { }
+            if (DateTime.Now >= end) throw new TimeoutException("Waited in vain on " + Driver.Url + "\n" + Driver.PageSource);
+        }
+    }
+
+    /// <summary>The first shown element that the CSS selector finds, once the page has no postback under way.</summary>
+    public IWebElement Find(string css)
+    {
+        return Until(() => (bool)Script("return document.readyState == 'complete' && !(window.Sys && Sys.WebForms && Sys.WebForms.PageRequestManager && Sys.WebForms.PageRequestManager.getInstance().get_isInAsyncPostBack())")
+            ? Driver.FindElements(By.CssSelector(css)).FirstOrDefault(e => e.Displayed) : null);
+    }
+
+    public Chrome Type(string css, string text)
+    {
+        Until(() => { Find(css).SendKeys(text); return true; });
+        return this;
+    }
+
+    /// <summary>Clicks the shown element, then gives a post of the page a second to begin, so that what follows sees its answer.</summary>
+    public Chrome Click(string css)
+    {
+        Until(() => { IWebElement element = Find(css); Script("document.documentElement.setAttribute('data-clicked', '')"); element.Click(); return true; });
+        for (DateTime end = DateTime.Now.AddSeconds(1); DateTime.Now < end; Thread.Sleep(50))
+            if (!(bool)Script("return document.documentElement.hasAttribute('data-clicked') && !(window.Sys && Sys.WebForms && Sys.WebForms.PageRequestManager && Sys.WebForms.PageRequestManager.getInstance().get_isInAsyncPostBack())")) break;
+        return this;
+    }
+
+    public void Dispose() { Driver.Quit(); }
 }

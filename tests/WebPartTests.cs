@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 using TelroMex.Business.Manager;
+using OpenQA.Selenium;
 using Xunit;
 using Model = TelroMex.Business.Model;
 
@@ -208,12 +210,31 @@ public class WebPartTests
         Assert.DoesNotContain("tb_CommentAdd", html);
     }
 
+    [Fact]
+    public void BlogCommentIsCheckedInTheBrowserAndStoredAsTyped()
+    {
+        var post = new Model.BlogPost { Title = "Checked", Created = DateTime.Now };
+        Seed(new Model.Blog { Name = "Checked blog" }, new Model.BlogCategory { Title = "Any" }, post);
+        Add(Editor("Checked"), "CommentsWP");
+        using (Chrome chrome = Chrome.SignedIn(_site))
+        {
+            chrome.Get("/Web/Checked.aspx?Id=" + post.ID);
+            chrome.Type("textarea[id$='tb_CommentAdd_CommentRow_Value']", "First line\nSecond line").Click("input[value='Submit']");
+            chrome.Find("span.Blog_CommentsWP_AddComment_RowValidator");
+            Assert.Empty(BlogComment.GetByBlogPost(post.ID));
+
+            chrome.Type("input[id$='tb_CommentAdd_TitleRow_Value']", "Two lines").Click("input[value='Submit']");
+            chrome.Until(() => chrome.Driver.PageSource.Contains("<h4>Two lines</h4>"));
+        }
+        Assert.Equal("First line\nSecond line", BlogComment.GetByBlogPost(post.ID).Single().Text.Replace("\r\n", "\n"));
+    }
+
+    /// <summary>Puts "About us" under the Home node that a new site's navigation has.</summary>
     static void SiteMap()
     {
-        if (SiteMapNode.GetRootNodes().Any(n => n.Title == "Home")) return;
-        var home = new Model.SiteMapNode { Title = "Home", Url = "/Web/Default.aspx", Ordering = 1 };
-        SiteMapNode.Create(home);
-        SiteMapNode.Create(new Model.SiteMapNode { ID_SiteMapNode = home.ID, Title = "About us", Url = "/Web/About.aspx", Ordering = 1 });
+        Model.SiteMapNode home = SiteMapNode.GetRootNodes().Single(n => n.Title == "Home");
+        if (!SiteMapNode.GetByParentNode(home.ID).Any())
+            SiteMapNode.Create(new Model.SiteMapNode { ID_SiteMapNode = home.ID, Title = "About us", Url = "/Web/About.aspx", Ordering = 1 });
     }
 
     [Fact]
@@ -221,7 +242,7 @@ public class WebPartTests
     {
         SiteMap();
         Browser editor = Editor("Menu");
-        Assert.Contains("href=\"/Web/Default.aspx\"", editor.Html);
+        Assert.Contains("href=\"Default.aspx\">Home</a>", editor.Html);
         string part = Add(editor, "MenuWP");
         Edit(editor, part, "pgep$Orientation", "Vertical", "pgep$CssClass", "side");
         string html = Visit("Menu");
@@ -256,53 +277,99 @@ public class WebPartTests
         Assert.Contains(">Contact</a>", html);
     }
 
-    [Fact]
-    public void LoginSignsTheVisitorIn()
+    int Mails()
     {
-        Browser editor = Editor("SignIn");
-        Add(editor, "LoginWP");
-        Add(editor, "LoginNameWP");
-        Add(editor, "LoginStatusWP");
-        var visitor = new Browser(_site);
-        visitor.Get("/Web/SignIn.aspx");
-        Assert.Contains(">Login</a>", visitor.Html);
-        visitor.Set("UserName", "admin").Set("Password", "Admin123!").Click("LoginButton");
-        visitor.Get("/Web/SignIn.aspx");
-        Assert.Contains(">admin</span>", visitor.Html);
-        Assert.Contains(">Logout</a>", visitor.Html);
+        string folder = Path.Combine(_site.Dir + "-run", "mail", "new");
+        return Directory.Exists(folder) ? Directory.GetFiles(folder).Length : 0;
+    }
+
+    /// <summary>Waits for a mail beyond those counted before, checks it goes to the user and gives the password in it.</summary>
+    string MailedPassword(string user, int mailsBefore)
+    {
+        string folder = Path.Combine(_site.Dir + "-run", "mail", "new");
+        for (int i = 0; i < 100 && Mails() <= mailsBefore; i++) System.Threading.Thread.Sleep(100);
+        string mail = File.ReadAllText(Directory.GetFiles(folder).OrderBy(File.GetLastWriteTimeUtc).Last());
+        Assert.Contains("To: " + user + "@example.org", mail);
+        return Regex.Match(mail, "Password: (\\S+)").Groups[1].Value;
     }
 
     [Fact]
-    public void PasswordRecoveryMailsANewPasswordThatChangePasswordSetsBack()
+    public void LoginAndPasswordRecoveryWorkOnOnePage()
+    {
+        Browser editor = Editor("SignIn");
+        foreach (string part in new[] { "LoginWP", "PasswordRecoveryWP", "LoginNameWP", "LoginStatusWP" }) Add(editor, part);
+        SecurityTests.Add(Browser.SignedIn(_site), "forgetful", "Forgot123!", false);
+        int mails = Mails();
+        // Each form is used while the other one's required fields are empty.
+        using (var chrome = new Chrome(_site))
+        {
+            chrome.Get("/Web/SignIn.aspx");
+            Assert.Contains(">Login</a>", chrome.Driver.PageSource);
+            chrome.Type("input[id$='Login_UserName']", "admin").Type("input[id$='Login_Password']", "Admin123!").Click("input[id$='Login_LoginButton']");
+            chrome.Until(() => chrome.Driver.Manage().Cookies.AllCookies.Any(c => c.Name.EndsWith("AUTH")));
+            chrome.Get("/Web/SignIn.aspx");
+            Assert.Contains(">admin</span>", chrome.Driver.PageSource);
+            Assert.Contains(">Logout</a>", chrome.Driver.PageSource);
+
+            chrome.Type("input[id*='PasswordRecovery'][id$='_UserName']", "forgetful").Click("input[id*='PasswordRecovery'][id$='_SubmitButton']");
+            chrome.Until(() => chrome.Driver.PageSource.Contains("Your password has been sent to you."));
+        }
+        Assert.Equal("/System/Default.aspx", Browser.SignedIn(_site, "forgetful", MailedPassword("forgetful", mails)).Address.AbsolutePath);
+    }
+
+    [Fact]
+    public void PasswordRecoveryMailsPasswordsThatSignInAndChangePasswordSetsThem()
     {
         Add(Editor("Recovery"), "PasswordRecoveryWP");
         Add(Editor("Change"), "ChangePasswordWP");
-        var visitor = new Browser(_site);
-        visitor.Get("/Web/Recovery.aspx");
-        visitor.Set("UserName", "admin").Click("SubmitButton");
-        Assert.Contains("Your password has been sent to you.", visitor.Html);
-        string mail = File.ReadAllText(Directory.GetFiles(Path.Combine(_site.Dir + "-run", "mail", "new")).Single());
-        Assert.Contains("To: admin@localhost", mail);
-        string password = Regex.Match(mail, "Password: (\\S+)").Groups[1].Value;
+        SecurityTests.Add(Browser.SignedIn(_site), "recovered", "Recover123!", false);
+        string password = null;
+        for (int i = 0; i < 20; i++)
+        {
+            int mails = Mails();
+            var visitor = new Browser(_site);
+            visitor.Get("/Web/Recovery.aspx");
+            visitor.Set("UserName", "recovered").Click("SubmitButton");
+            Assert.Contains("Your password has been sent to you.", visitor.Html);
+            password = MailedPassword("recovered", mails);
+            Assert.Equal("/System/Default.aspx", Browser.SignedIn(_site, "recovered", password).Address.AbsolutePath);
+        }
 
-        Browser user = Browser.SignedIn(_site, "admin", password);
+        Browser user = Browser.SignedIn(_site, "recovered", password);
         user.Get("/Web/Change.aspx");
-        user.Set("CurrentPassword", password).Set("NewPassword", "Admin123!").Set("ConfirmNewPassword", "Admin123!").Click("ChangePasswordPushButton");
+        user.Set("CurrentPassword", password).Set("NewPassword", "Changed123!").Set("ConfirmNewPassword", "Changed123!").Click("ChangePasswordPushButton");
         Assert.Contains("Your password has been changed", user.Html);
-        Assert.Contains("hl_SideNav_Settings", Browser.SignedIn(_site).Html);
+        Assert.Equal("/System/Default.aspx", Browser.SignedIn(_site, "recovered", "Changed123!").Address.AbsolutePath);
     }
 
     [Fact]
-    public void ImageRotatorShowsTheFolderImages()
+    public void ImageRotatorShowsTheFolderImagesInTurnWithTheChosenEffect()
     {
         Directory.CreateDirectory(_site.Physical("~/Web/Pics"));
-        foreach (string file in new[] { "a.jpg", "b.png", "c.txt" }) File.WriteAllText(_site.Physical("~/Web/Pics/" + file), "");
+        foreach (string file in new[] { "a.jpg", "b.png", "c.gif", "d.txt" }) File.WriteAllText(_site.Physical("~/Web/Pics/" + file), "");
         Browser editor = Editor("Rotator");
         string part = Add(editor, "ImageRotatorWP");
-        Edit(editor, part, "pgep$FolderUrl", "~/Web/Pics/", "pgep$EffectsType", "Slide", "pgep$FrameWidth", "300");
-        string html = Visit("Rotator");
-        Assert.Equal(2, Regex.Matches(html, "<img style=\"display: none; position: absolute;\" height='200px' width='300px' src='/Web/Pics/[ab]\\.(jpg|png)'>").Count);
-        Assert.Contains("{effect: 'slide'", html);
+        Edit(editor, part, "pgep$FolderUrl", "~/Web/Pics/", "pgep$EffectsType", "Fade", "pgep$Interval", "1", "pgep$FrameWidth", "300");
+        Assert.Equal(3, Regex.Matches(Visit("Rotator"), "<img style=\"display: none; position: absolute;\" height='200px' width='300px' src='/Web/Pics/[abc]\\.(jpg|png|gif)'>").Count);
+
+        using (var chrome = new Chrome(_site))
+        {
+            chrome.Get("/Web/Rotator.aspx");
+            // The images in view with their opacity, read again and again for four and a half seconds.
+            var shown = new List<string>();
+            bool fading = false;
+            for (DateTime end = DateTime.Now.AddSeconds(4.5); DateTime.Now < end; )
+            {
+                var images = ((IEnumerable<object>)chrome.Script("return $('img[src*=Pics]:visible').map(function () { return this.src + ' ' + $(this).css('opacity'); }).get();")).Cast<string>().ToList();
+                Assert.InRange(images.Count, 1, 2);
+                fading |= images.Any(i => !i.EndsWith(" 1"));
+                if (images.Count == 1 && (shown.Count == 0 || shown.Last() != images[0])) shown.Add(images[0]);
+            }
+            Assert.True(fading);
+            Assert.InRange(shown.Count, 4, 6);
+            Assert.Equal(3, shown.Take(3).Distinct().Count());
+            Assert.Equal(shown[0], shown[3]);
+        }
     }
 
     [Fact]
@@ -341,15 +408,26 @@ public class WebPartTests
     }
 
     [Fact]
-    public void HtmlEditorShowsItsContent()
+    public void HtmlIsWrittenInTheRichTextEditorAndShownToVisitors()
     {
         Browser editor = Editor("Html");
         string part = Add(editor, "HtmlEditorWP");
-        Mode(editor, "Edit");
-        editor.PostBack("ctl00$wpz", "edit:" + part);
-        Assert.Contains("tiny_mce.js", editor.Html);
-        editor.Set(part + "_hf_HtmlValue", Uri.EscapeDataString("<h1>Welcome</h1>")).Click("ez$OK");
+        Edit(editor, part, part + "_hf_HtmlValue", Uri.EscapeDataString("<h1>Welcome</h1>"));
         Assert.Contains("<h1>Welcome</h1>", Visit("Html"));
+
+        using (Chrome chrome = Chrome.SignedIn(_site))
+        {
+            chrome.Get("/Web/Html.aspx");
+            chrome.Click("a[id$='lib_ToggleScope']").Click("select[name$='ddl_Mode'] option[value='Edit']").Click("a[href*='edit:" + part + "']");
+            chrome.Click("input[value='Rich Text Editor']");
+            Assert.Equal("<h1>Welcome</h1>", chrome.Script("return window.frames['elm1_ifr'].document.body.innerHTML"));
+            chrome.Driver.SwitchTo().Frame("elm1_ifr");
+            chrome.Driver.FindElement(By.TagName("h1")).SendKeys(Keys.End + " back");
+            chrome.Driver.SwitchTo().DefaultContent();
+            chrome.Click("input[value='Save']").Click("input[id$='ez_OK']");
+            chrome.Until(() => chrome.Driver.FindElements(By.CssSelector("input[id$='ez_OK']")).Count == 0);
+        }
+        Assert.Contains("<h1>Welcome back</h1>", Visit("Html"));
     }
 
     [Fact]
