@@ -184,6 +184,8 @@ public class Browser
 /// </summary>
 public sealed class Chrome : IDisposable
 {
+    /// <summary>Script that is true while the page's partial postback is under way.</summary>
+    const string PartialPostBack = "(window.Sys && Sys.WebForms && Sys.WebForms.PageRequestManager && Sys.WebForms.PageRequestManager.getInstance().get_isInAsyncPostBack())";
     readonly Site _site;
     public readonly ChromeDriver Driver;
 
@@ -228,7 +230,7 @@ public sealed class Chrome : IDisposable
     /// <summary>The first shown element that the CSS selector finds, once the page has no postback under way.</summary>
     public IWebElement Find(string css)
     {
-        return Until(() => (bool)Script("return document.readyState == 'complete' && !(window.Sys && Sys.WebForms && Sys.WebForms.PageRequestManager && Sys.WebForms.PageRequestManager.getInstance().get_isInAsyncPostBack())")
+        return Until(() => (bool)Script("return document.readyState == 'complete' && !" + PartialPostBack)
             ? Driver.FindElements(By.CssSelector(css)).FirstOrDefault(e => e.Displayed) : null);
     }
 
@@ -243,7 +245,7 @@ public sealed class Chrome : IDisposable
     {
         Until(() => { IWebElement element = Find(css); Script("document.documentElement.setAttribute('data-clicked', '')"); element.Click(); return true; });
         for (DateTime end = DateTime.Now.AddSeconds(1); DateTime.Now < end; Thread.Sleep(50))
-            if (!(bool)Script("return document.documentElement.hasAttribute('data-clicked') && !(window.Sys && Sys.WebForms && Sys.WebForms.PageRequestManager && Sys.WebForms.PageRequestManager.getInstance().get_isInAsyncPostBack())")) break;
+            if (!(bool)Script("return document.documentElement.hasAttribute('data-clicked') && !" + PartialPostBack)) break;
         return this;
     }
 

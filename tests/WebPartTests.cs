@@ -277,18 +277,15 @@ public class WebPartTests
         Assert.Contains(">Contact</a>", html);
     }
 
-    int Mails()
-    {
-        string folder = Path.Combine(_site.Dir + "-run", "mail", "new");
-        return Directory.Exists(folder) ? Directory.GetFiles(folder).Length : 0;
-    }
+    string MailFolder { get { return Path.Combine(_site.Dir + "-run", "mail", "new"); } }
+
+    int Mails() { return Directory.Exists(MailFolder) ? Directory.GetFiles(MailFolder).Length : 0; }
 
     /// <summary>Waits for a mail beyond those counted before, checks it goes to the user and gives the password in it.</summary>
     string MailedPassword(string user, int mailsBefore)
     {
-        string folder = Path.Combine(_site.Dir + "-run", "mail", "new");
         for (int i = 0; i < 100 && Mails() <= mailsBefore; i++) System.Threading.Thread.Sleep(100);
-        string mail = File.ReadAllText(Directory.GetFiles(folder).OrderBy(File.GetLastWriteTimeUtc).Last());
+        string mail = File.ReadAllText(Directory.GetFiles(MailFolder).OrderBy(File.GetLastWriteTimeUtc).Last());
         Assert.Contains("To: " + user + "@example.org", mail);
         return Regex.Match(mail, "Password: (\\S+)").Groups[1].Value;
     }
