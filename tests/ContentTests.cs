@@ -39,6 +39,7 @@ public class ContentTests
             b.Click(Row(b, "GridView1", "fm") + "lib_Name");
             Assert.Equal("~/Web/fm", Text(b, "lab_SelectedPath"));
             NewFolder(b, "sub");
+            File.WriteAllText(_site.Physical("~/Web/fm/README"), "no extension, no row");
             File.WriteAllText(_site.Physical("~/Web/fm/own.master"), "<%@ Master Language=\"C#\" %><html><head runat=\"server\"></head><body><form runat=\"server\">own master<asp:ContentPlaceHolder ID=\"body\" runat=\"server\" /></form></body></html>");
             Assert.Equal("File successfully created", NewFile(b, "txt", "notes"));
             Assert.Equal("File successfully created", NewFile(b, "tpl", "copy"));

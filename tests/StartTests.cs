@@ -31,6 +31,7 @@ public class StartTests
         client.DefaultRequestHeaders.Add("User-Agent", "Mozilla/5.0 (X11; Linux x86_64) Chrome/120.0");
         client.DefaultRequestHeaders.Referrer = new Uri("http://referrer.test/page");
         client.GetAsync(_site.Url + "/Login.aspx?visit=1").Result.EnsureSuccessStatusCode();
+        new HttpClient().GetAsync(_site.Url + "/Login.aspx?visit=2").Result.EnsureSuccessStatusCode();
 
         using (var connection = new SQLiteConnection("Data Source=" + Path.Combine(_site.Dir, "App_Data/TelroMex.db")))
         using (var command = new SQLiteCommand("SELECT Browser, Page, Ref FROM Statistics WHERE Page LIKE '%visit=1'", connection))
@@ -42,6 +43,9 @@ public class StartTests
                 Assert.Equal("Chrome", row.GetString(0));
                 Assert.Equal("http://referrer.test/page", row.GetString(2));
             }
+            // A request without a User-Agent header is logged too.
+            command.CommandText = "SELECT Ref FROM Statistics WHERE Page LIKE '%visit=2'";
+            Assert.Equal("Direct Visit", command.ExecuteScalar());
         }
     }
 }

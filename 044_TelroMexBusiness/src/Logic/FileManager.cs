@@ -109,7 +109,7 @@ namespace TelroMex.Business.Logic
                 {
                     DirectoryInfo _directory = new DirectoryInfo(File);
 
-                    if (_directory.Attributes == FileAttributes.Directory)
+                    if ((_directory.Attributes & FileAttributes.Directory) == FileAttributes.Directory)
                     {
                         dr = dt.NewRow();
                         dr["Id"] = ItemNr;
@@ -136,11 +136,11 @@ namespace TelroMex.Business.Logic
                     dr["Id"] = ItemNr;
                     dr["Name"] = _File.Name;
                     dr["FullName"] = _File.FullName;
-                    dr["Extension"] = _File.Extension.Substring(1);
+                    dr["Extension"] = _File.Extension.Length > 0 ? _File.Extension.Substring(1) : "";
                     dr["Type"] = ObjectType.FileInfo.ToString();
                     dr["Lenght"] = _File.Length.ToString("N0") + " b";
 
-                    TelroMex.Business.Model.Extension extension = TelroMex.Business.Manager.Extension.GetByExt(_File.Extension.Substring(1));
+                    TelroMex.Business.Model.Extension extension = TelroMex.Business.Manager.Extension.GetByExt(_File.Extension.Length > 0 ? _File.Extension.Substring(1) : "");
 
                     if (extension != null)
                     {
@@ -309,6 +309,7 @@ namespace TelroMex.Business.Logic
                 {
                     StreamReader readTemplate = new StreamReader(HttpContext.Current.Server.MapPath("~/System/FormTemplates/master.txt"));
                     formSource = readTemplate.ReadToEnd();
+                    readTemplate.Close();
 
                     if (UseWebPartZone)
                         formSource = formSource.Replace("[_WebPartZone]", "<asp:WebPartZone ID=\"wpz\" HeaderText=\"Main\" runat=\"server\"></asp:WebPartZone>");
@@ -348,9 +349,11 @@ namespace TelroMex.Business.Logic
                 {
                     StreamReader readTemplate = new StreamReader(HttpContext.Current.Server.MapPath("~/System/FormTemplates/master_WithMaster.txt"));
                     formSource = readTemplate.ReadToEnd();
+                    readTemplate.Close();
 
                     StreamReader readMaster = new StreamReader(HttpContext.Current.Server.MapPath(MasterPagePath));
                     string master = readMaster.ReadToEnd();
+                    readMaster.Close();
 
                     List<string> ContentIds = GetObjectsId(master, "<asp:ContentPlaceHolder");
                     string Content = "";
@@ -392,6 +395,7 @@ namespace TelroMex.Business.Logic
                 {
                     StreamReader readTemplate = new StreamReader(HttpContext.Current.Server.MapPath("~/System/FormTemplates/aspx.txt"));
                     formSource = readTemplate.ReadToEnd();
+                    readTemplate.Close();
 
                     formSource = formSource.Replace("[_PageTitle]", PageTitle);
 
@@ -409,9 +413,11 @@ namespace TelroMex.Business.Logic
                 {
                     StreamReader readTemplate = new StreamReader(HttpContext.Current.Server.MapPath("~/System/FormTemplates/aspx_WithMaster.txt"));
                     formSource = readTemplate.ReadToEnd();
+                    readTemplate.Close();
 
                     StreamReader readMaster = new StreamReader(HttpContext.Current.Server.MapPath(MasterPagePath));
                     string master = readMaster.ReadToEnd();
+                    readMaster.Close();
 
                     List<string> ContentIds = GetObjectsId(master, "<asp:ContentPlaceHolder");
                     string Content = "";
@@ -562,7 +568,7 @@ namespace TelroMex.Business.Logic
                 _ActionLog.Rows.Add(newRow);
             }
 
-            ActionDone = Convert.ToDouble(100) / Convert.ToDouble(objectsNr) * Convert.ToDouble(nrOfCopedObject);
+            ActionDone = objectsNr == 0 ? 0 : Convert.ToDouble(100) / Convert.ToDouble(objectsNr) * Convert.ToDouble(nrOfCopedObject);
             ActionLog = _ActionLog;
         }
 

@@ -21,7 +21,8 @@ namespace TelroMex.Business.Manager
             objStatistics.DateTime = DateTime.Now;
             objStatistics.Guid = HttpContext.Current.Session["_VisitorGuid"].ToString();
 
-            var HTTP_USER_AGENT = HttpContext.Current.Request.ServerVariables["HTTP_USER_AGENT"].ToString();
+            // A request without a User-Agent header is logged with an empty agent.
+            var HTTP_USER_AGENT = HttpContext.Current.Request.ServerVariables["HTTP_USER_AGENT"] ?? "";
 
             objStatistics.Browser = FindBrowser(HTTP_USER_AGENT);
             objStatistics.IP = HttpContext.Current.Request.UserHostAddress.ToString();
@@ -131,7 +132,8 @@ namespace TelroMex.Business.Manager
             if (PlatformInfo.Contains("Win"))
             {
                 // These checks are independent ifs, not else-ifs, so when several tokens match,
-                // the later check overwrites the earlier result.
+                // the later check overwrites the earlier result; only "Windows NT 5.0" is an
+                // else-if, as "Windows NT 5.01" contains it.
                 if (Http_User_Agent.Contains("Windows NT 6.1"))
                 {
                     plat = "Windows 7";
@@ -162,7 +164,7 @@ namespace TelroMex.Business.Manager
                 {
                     plat = "Windows 2000 SP1";
                 }
-                if (Http_User_Agent.Contains("Windows NT 5.0"))
+                else if (Http_User_Agent.Contains("Windows NT 5.0"))
                 {
                     plat = "Windows 2000";
                 }
