@@ -217,6 +217,10 @@ public class ContentTests
         b.Click("lib_BlogPost_Delete_Ok");
         Assert.DoesNotContain("<td>First post</td>", b.Html);
         Assert.Equal("0", Sql("SELECT count(*) FROM BlogPost WHERE ID_Blog = @p0", blog));
+        // Closing the blog form clears the current blog, and the posts list with it.
+        b.Click(Row(b, "gv_Blog", "World news") + "imb_Blog_Edit");
+        b.Click("imb_Blog_AddOrEdit_Close");
+        Assert.DoesNotContain("imb_BlogPost_Add", b.Html);
 
         b.Click(Row(b, "gv_Blog", "World news") + "imb_Blog_Delete");
         b.Click("lib_Blog_Delete_Ok");

@@ -13,12 +13,12 @@ public class LoginTests
         browser.Get("/System/Pages/Settings/SiteDetails.aspx");
         Assert.EndsWith("/Login.aspx", browser.Address.AbsolutePath);
 
-        browser.Get("/Login.aspx");
         browser.Set("ucc_Username", "admin").Set("ucc_Password", "wrong").Click("btn_Login");
         Assert.Contains(Resources.dcCommon.dc_LoginFailed, browser.Html);
 
+        // Signing in goes back to the page that asked for it.
         browser.Set("ucc_Username", "admin").Set("ucc_Password", "Admin123!").Click("btn_Login");
-        Assert.Equal("/System/Default.aspx", browser.Address.AbsolutePath);
+        Assert.Equal("/System/Pages/Settings/SiteDetails.aspx", browser.Address.AbsolutePath);
         Assert.Contains("hl_SideNav_Settings", browser.Html);
     }
 }

@@ -115,6 +115,9 @@ public class NavigationTests
         Assert.Equal("Nginx", Query("SELECT group_concat(Title) FROM QuickLink"));
 
         browser.Click("gv_QuickLinks$ctl02$imb_QuickLinks_Delete");
+        browser.Click("imb_QuickLinks_Delete_Close");
+        Assert.DoesNotContain("imb_QuickLink_Add", browser.Html);
+        browser.Click("gv_QuickLinks$ctl02$imb_QuickLinks_Delete");
         browser.Click("lib_QuickLinks_Delete_Ok");
         Assert.DoesNotContain("<td>Friends</td>", browser.Html);
         Assert.Equal("0 0", Query("SELECT (SELECT count(*) FROM QuickLinks) || ' ' || (SELECT count(*) FROM QuickLink)"));

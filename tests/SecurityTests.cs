@@ -20,12 +20,13 @@ public class SecurityTests
         return Regex.Match(browser.Html, "<input[^>]*name=\"[^\"]*" + Regex.Escape(id) + "\"[^>]*>").Value.Contains("checked");
     }
 
-    /// <summary>Adds a user, as an administrator or with no role.</summary>
-    internal static void Add(Browser admin, string user, string password, bool administrator)
+    /// <summary>Adds a user, as an administrator or with no role, approved unless told otherwise.</summary>
+    internal static void Add(Browser admin, string user, string password, bool administrator, bool approved = true)
     {
         admin.Get("/System/Pages/Security/Users.aspx");
         admin.Click("imb_Add");
         admin.Set("ucc_Username", user).Set("tb_Password_Value", password).Set("tb_Password2_Value", password).Set("ucc_Email", user + "@example.org");
+        admin.Check("ucc_IsApproved", approved);
         if (administrator) admin.Check("UserRoles$0", true);
         admin.Click("lib_AddOrEdit_Ok");
     }
@@ -42,6 +43,8 @@ public class SecurityTests
 
         Add(admin, "sec_ann", "secret2", false);
         Assert.Contains(Resources.dcCommon.dc_DuplicateUserName, admin.Html);
+        Add(admin, "sec_cid", "secret1", false, approved: false);
+        Assert.EndsWith("/Login.aspx", Browser.SignedIn(_site, "sec_cid", "secret1").Address.AbsolutePath);
 
         // A deleted user's roles go with the account: the same name added again has none.
         ClickRow(admin, "sec_ann", "imb_Delete");

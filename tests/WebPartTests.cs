@@ -102,9 +102,10 @@ public class WebPartTests
     }
 
     [Fact]
-    public void UserScopePartsAreTheUsersOwnUntilTheyAreReset()
+    public void UserScopePartsAreTheUsersOwnUntilThePageIsResetInTheirScope()
     {
         File.Copy(_site.Physical("~/Web/Default.aspx"), _site.Physical("~/Web/Scope.aspx"));
+        File.Copy(_site.Physical("~/Web/Default.aspx"), _site.Physical("~/Web/ScopeOther.aspx"));
         Browser editor = Browser.SignedIn(_site);
         editor.Get("/Web/Scope.aspx");
         Add(editor, "CalendarWP");
@@ -115,10 +116,17 @@ public class WebPartTests
         Assert.DoesNotContain("WebPart_Title", editor.Html);
         Add(editor, "LoginNameWP");
         Assert.Contains("Login name", Visit("Scope"));
+        editor.Get("/Web/ScopeOther.aspx");
+        Add(editor, "ImageWP");
 
+        // The reset takes this page's shared parts only: not another page's, nor the user's own.
+        editor.Get("/Web/Scope.aspx");
         editor.Click("lib_ResetPage");
         Assert.DoesNotContain("WebPart_Title", editor.Html);
+        Assert.Contains("<div class=\"WebPart_Title\">Image</div>", Visit("ScopeOther"));
         editor.Click("lib_ToggleScope");
+        Assert.Contains("Calendar", editor.Html);
+        editor.Click("lib_ResetPage");
         Assert.DoesNotContain("WebPart_Title", editor.Html);
     }
 

@@ -52,7 +52,7 @@ public partial class System_Pages_Content_BlogManager : System.Web.UI.Page
 
     /// <summary>
     /// Hides the blog form and clears its fields. This also clears hf_Blog_SelectedId, which the
-    /// category and post handlers read as the current blog.
+    /// category and post handlers read as the current blog, so the posts list closes with it.
     /// </summary>
     private void ResetBlogAddOrEdit()
     {
@@ -60,6 +60,7 @@ public partial class System_Pages_Content_BlogManager : System.Web.UI.Page
         lab_Blog_AddOrEdit_Title.Text = "";
         lib_Blog_AddOrEdit_Ok.Text = "";
         hf_Blog_SelectedId.Value = "";
+        pan_BlogPost_Title.Visible = false;
         ucc_Blog_AddOrEdit_Description.Value = "";
         ucc_Blog_AddOrEdit_Name.Value = "";
     }
@@ -67,6 +68,7 @@ public partial class System_Pages_Content_BlogManager : System.Web.UI.Page
     {
         pan_Blog_Delete.Visible = false;
         hf_Blog_SelectedId.Value = "";
+        pan_BlogPost_Title.Visible = false;
     }
 
     private void ResetBlogPostAddOrEdit()
@@ -136,8 +138,10 @@ public partial class System_Pages_Content_BlogManager : System.Web.UI.Page
         pan_Blog_AddOrEdit.Visible = true;
         lab_Blog_AddOrEdit_Title.Text = Resources.dcCommon.dc_Add;
         lib_Blog_AddOrEdit_Ok.Text = Resources.dcCommon.dc_Add;
-        // An empty id makes the Ok handler create a new blog instead of editing one.
+        // An empty id makes the Ok handler create a new blog instead of editing one; the posts
+        // list, which needs the id, closes.
         hf_Blog_SelectedId.Value = "";
+        pan_BlogPost_Title.Visible = false;
     }
     protected void imb_Blog_AddOrEdit_Close_Click(object sender, ImageClickEventArgs e)
     {

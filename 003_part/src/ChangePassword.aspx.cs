@@ -46,6 +46,10 @@ public partial class System_Pages_MyAccount_ChangePassword : System.Web.UI.Page
     /// </summary>
     protected void lib_Save_Click(object sender, EventArgs e)
     {
+        // Nothing changes while the validators refuse the form (new password empty or not repeated).
+        if (!Page.IsValid)
+            return;
+
         // Get membership user
         MembershipUser membershipUser = Membership.GetUser(User.Identity.Name);
 

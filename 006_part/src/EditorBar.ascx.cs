@@ -25,8 +25,8 @@ public class System_Controls_Common_EditorBar : System.Web.UI.UserControl
     }
     protected void lib_ResetPage_Click(object sender, EventArgs e)
     {
-        System.Web.UI.WebControls.WebParts.PersonalizationAdministration.ResetAllState(System.Web.UI.WebControls.WebParts.PersonalizationScope.Shared);
-        System.Web.UI.WebControls.WebParts.PersonalizationAdministration.ResetAllState(System.Web.UI.WebControls.WebParts.PersonalizationScope.User);
+        // Only this page, in the current scope: the user's own settings, or the shared ones.
+        wpm.Personalization.ResetPersonalizationState();
     }
     protected void lib_ToggleScope_Click(object sender, EventArgs e)
     {

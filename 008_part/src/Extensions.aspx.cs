@@ -49,7 +49,7 @@ public partial class System_Pages_Settings_Extensions : System.Web.UI.Page
         // Check if type exists for this extension
         this.cb_AddOrEdit_New_CanCreate_Value.Checked = foundExtension.AllowCreate;
         this.pan_AddOrEdit_New_Type.Visible = this.cb_AddOrEdit_New_CanCreate_Value.Checked;
-        if (foundExtension.ExtType.ToString() != "")
+        if (foundExtension.ExtType != TelroMex.Business.Model.Extension.Type.Undefined)
             this.rbl_AddOrEdit_New_Type_Value.SelectedValue = foundExtension.ExtType.ToString();
         this.ucc_AddOrEdit_New_TemplateUrl.Visible = this.rbl_AddOrEdit_New_Type_Value.SelectedValue == TelroMex.Business.Model.Extension.Type.AsCopyOfTemplate.ToString();
         // The address is filled even when its box stays hidden, so it reappears if the type is

@@ -67,7 +67,10 @@ public class System_Controls_FieldTemplates_FileUpload : System.Web.UI.UserContr
             // The buffer is sized from the posted ContentLength, so a 2048-byte upload gives a
             // 2048-element array.
             byte[] Pic = new byte[theDataLen];
-            theStream.Read(Pic, 0, theDataLen);
+            // A read may return fewer bytes than asked, so reading goes on until the buffer is full.
+            int theRead = 0, theCount;
+            while (theRead < theDataLen && (theCount = theStream.Read(Pic, theRead, theDataLen - theRead)) > 0)
+                theRead += theCount;
             _Value = Pic;
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Web;
 using System.Web.Security;
 using System.Web.UI;
@@ -268,10 +269,10 @@ public class System_Pages_Navigation_QuickLink : System.Web.UI.Page
        {
            // A new link joins whichever group is currently selected in hf_QuickLinks_SelectedId.
            IList<QuickLink> ql = QuickLinkManager.GetByQuickLinks(Convert.ToInt32(hf_QuickLinks_SelectedId.Value));
-           // A new link goes to the end of its group: its Ordering is the number of links the
-           // group already has. For example, a group holding links ordered 0, 1 and 2 gives the
-           // new link 3.
-           _QuickLink.Ordering = ql.Count;
+           // A new link goes to the end of its group: its Ordering is one more than the highest
+           // the group already has, 0 in an empty group. For example, a group holding links
+           // ordered 0, 2 and 3 gives the new link 4.
+           _QuickLink.Ordering = (ql.Max(c => c.Ordering) ?? -1) + 1;
            _QuickLink.ID_QuickLinks = Convert.ToInt32(hf_QuickLinks_SelectedId.Value);
            QuickLinkManager.Create(_QuickLink);
        }

@@ -56,8 +56,14 @@ public partial class System_Pages_Security_Users : System.Web.UI.Page
     lab_AddOrEdit_Title.Text = Resources.dcCommon.dc_Edit + " - " + hf_Username.Value;
     lib_AddOrEdit_Ok.Text = Resources.dcCommon.dc_Edit;
 
-    // GetUser returns null for a name that no longer exists, and the reads below would then throw.
+    // GetUser returns null for a name that no longer exists; the dialog then stays closed.
     MembershipUser user = Membership.GetUser(hf_Username.Value);
+    if (user == null)
+    {
+      pan_AddOrEdit.Visible = false;
+      hf_Username.Value = "";
+      return;
+    }
 
     ucc_Username.Value = user.UserName;
     ucc_IsApproved.Value = user.IsApproved;
@@ -94,9 +100,9 @@ public partial class System_Pages_Security_Users : System.Web.UI.Page
         ucc_PasswordQuestion.Value.ToString();
         ucc_PasswordAnswer.Value.ToString();
       }
-      // The new account is created approved (true), independent of the IsApproved field;
-      // tb_Password2_Value is never compared here.
-      MembershipUser newUser = Membership.CreateUser(ucc_Username.Value.ToString(), tb_Password_Value.Text, ucc_Email.Value.ToString(), ucc_PasswordQuestion.Value.ToString(), ucc_PasswordAnswer.Value.ToString(), true, out createStatus);
+      // The new account is approved as the IsApproved field says; tb_Password2_Value is never
+      // compared here.
+      MembershipUser newUser = Membership.CreateUser(ucc_Username.Value.ToString(), tb_Password_Value.Text, ucc_Email.Value.ToString(), ucc_PasswordQuestion.Value.ToString(), ucc_PasswordAnswer.Value.ToString(), Convert.ToBoolean(ucc_IsApproved.Value), out createStatus);
       // check result
       if (newUser == null)
       {

@@ -16,15 +16,14 @@ public partial class System_Controls_FieldTemplates_AjaxUpload : System.Web.UI.U
 
     public byte[] Value
     {
-        // Reads straight from the upload control on each call, so the result always reflects this
-        // request's upload.
-        get { return afu_Value.FileBytes; }
+        // This request's upload when it carries one; otherwise the value set or copied earlier.
+        get { return afu_Value.HasFile ? afu_Value.FileBytes : this._Value; }
         set { this._Value = value; }
     }
 
     public String ValueType
     {
-        get { return afu_Value.ContentType; }
+        get { return afu_Value.HasFile ? afu_Value.ContentType : this._ValueType; }
         set { this._ValueType = value; }
     }
 

@@ -31,9 +31,10 @@ public class Login : System.Web.UI.Page, System.Web.SessionState.IRequiresSessio
             // The false argument makes the authentication cookie non-persistent, so the sign-in
             // lasts only for the browser session.
             FormsAuthentication.RedirectFromLoginPage(ucc_Username.Value.ToString(), false);
-            // RedirectFromLoginPage sets the auth cookie and redirects to the return URL;
-            // Response.Redirect here only runs if that redirect does not end the response.
-            Response.Redirect("~/System/Default.aspx");
+            // RedirectFromLoginPage sets the auth cookie and redirects to the return URL without
+            // ending the response; without a return URL the administration's start page is next.
+            if (Request.QueryString["ReturnUrl"] == null)
+                Response.Redirect("~/System/Default.aspx");
         }
         else
         {

@@ -24,9 +24,12 @@ public class System_Controls_FieldTemplates_Decimal : System.Web.UI.UserControl
         set { lb_Title.Text = value; }
     }
 
-    public double Value
+    /// <summary>
+    /// An empty box gives no value (null).
+    /// </summary>
+    public double? Value
     {
-        get { return Convert.ToDouble(tb_Value.Text); }
+        get { return tb_Value.Text == "" ? (double?)null : Convert.ToDouble(tb_Value.Text); }
         set { tb_Value.Text = value.ToString(); }
     }
 

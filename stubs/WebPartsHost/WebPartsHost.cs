@@ -1,5 +1,5 @@
 // Stand-in for the web part host types that Mono's System.Web lacks (see DESIGN, Web parts): the manager with its
-// display modes, personalization kept per page in App_Data/Personalization.xml, and the administration's reset.
+// display modes, personalization kept per page in App_Data/Personalization.xml, and its reset.
 // The zones are in Zones.cs.
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -71,14 +71,6 @@ namespace System.Web.UI.WebControls.WebParts
             _editPartId = (string)pair.Second;
         }
 
-        protected override void OnPreRender(EventArgs e)
-        {
-            base.OnPreRender(e);
-            // A reset of the store is shown at once: the page is asked for again.
-            if (Context.Items.Contains(typeof(PersonalizationAdministration)))
-                Context.Response.Redirect(Context.Request.RawUrl);
-        }
-
         internal void AddWebPart(Type type, string title, WebPartZone zone)
         {
             var part = (WebPart)Activator.CreateInstance(type);
@@ -136,6 +128,13 @@ namespace System.Web.UI.WebControls.WebParts
             HttpContext context = HttpContext.Current;
             context.Response.Cookies.Add(new HttpCookie(ScopeCookie, Scope == PersonalizationScope.Shared ? "u" : "s"));
             context.Response.Redirect(context.Request.RawUrl);
+        }
+
+        /// <summary>Removes the parts and values of the current page in the current scope, then asks for the page again.</summary>
+        public void ResetPersonalizationState()
+        {
+            PersonalizationStore.Change(PagePath, ScopeUser, (root, state) => state.Remove());
+            HttpContext.Current.Response.Redirect(HttpContext.Current.Request.RawUrl);
         }
 
         static string UserName
@@ -230,15 +229,6 @@ namespace System.Web.UI.WebControls.WebParts
         }
     }
 
-    public static class PersonalizationAdministration
-    {
-        public static int ResetAllState(PersonalizationScope scope)
-        {
-            if (HttpContext.Current != null) HttpContext.Current.Items[typeof(PersonalizationAdministration)] = true;
-            return PersonalizationStore.Reset(scope == PersonalizationScope.Shared);
-        }
-    }
-
     /// <summary>
     /// The file of all pages' personalization: one State per page and user (User="" for shared), holding the
     /// parts added to its zones and the values set on its parts.
@@ -275,18 +265,6 @@ namespace System.Web.UI.WebControls.WebParts
                     store.Root.Add(state = new XElement("State", new XAttribute("Path", path), new XAttribute("User", user ?? "")));
                 change(store.Root, state);
                 store.Save(FilePath);
-            }
-        }
-
-        internal static int Reset(bool shared)
-        {
-            lock (Lock)
-            {
-                XDocument store = Read();
-                List<XElement> states = store.Root.Elements("State").Where(s => ((string)s.Attribute("User") == "") == shared).ToList();
-                states.Remove();
-                store.Save(FilePath);
-                return states.Count;
             }
         }
     }

@@ -175,6 +175,10 @@ namespace TelroMex.WebParts.Blog
         /// </summary>
         private void _btn_CommentAdd_Submit_Click(Object sender, EventArgs e)
         {
+            // Nothing is stored while the required-field validators refuse the form.
+            if (!this.Page.IsValid)
+                return;
+
             // The Id is parsed again here without the try/catch used in CreateChildControls.
             int _QueryId = Convert.ToInt32(HttpContext.Current.Request.QueryString["Id"].ToString());
 
