@@ -266,6 +266,7 @@ public class WebPartTests
         Add(Editor("Tree"), "TreeViewWP");
         string html = Visit("Tree");
         Assert.Matches("ctl00_wpz_wp\\d+_ctl00[^>]*>(.|\\n)*Home(.|\\n)*About us", html);
+        Assert.Matches("<a id=\"ctl00_wpz_wp\\d+_ctl00_[0-9_]+_txt\"[^>]*href=\"/Web/About.aspx\">About us</a>", html);
     }
 
     [Fact]
@@ -351,11 +352,11 @@ public class WebPartTests
     public void ImageRotatorShowsTheFolderImagesInTurnWithTheChosenEffect()
     {
         Directory.CreateDirectory(_site.Physical("~/Web/Pics"));
-        foreach (string file in new[] { "a.jpg", "b.png", "c.gif", "d.txt" }) File.WriteAllText(_site.Physical("~/Web/Pics/" + file), "");
+        foreach (string file in new[] { "a.jpg", "b.png", "c.GIF", "d.txt" }) File.WriteAllText(_site.Physical("~/Web/Pics/" + file), "");
         Browser editor = Editor("Rotator");
         string part = Add(editor, "ImageRotatorWP");
         Edit(editor, part, "pgep$FolderUrl", "~/Web/Pics/", "pgep$EffectsType", "Fade", "pgep$Interval", "1", "pgep$FrameWidth", "300");
-        Assert.Equal(3, Regex.Matches(Visit("Rotator"), "<img style=\"display: none; position: absolute;\" height='200px' width='300px' src='/Web/Pics/[abc]\\.(jpg|png|gif)'>").Count);
+        Assert.Equal(3, Regex.Matches(Visit("Rotator"), "<img style=\"display: none; position: absolute;\" height='200px' width='300px' src='/Web/Pics/[abc]\\.(jpg|png|GIF)'>").Count);
 
         using (var chrome = new Chrome(_site))
         {
@@ -375,6 +376,10 @@ public class WebPartTests
             Assert.Equal(3, shown.Take(3).Distinct().Count());
             Assert.Equal(shown[0], shown[3]);
         }
+
+        // "/" is the site root, which holds no pictures.
+        Edit(editor, part, "pgep$FolderUrl", "/");
+        Assert.DoesNotContain("<img style=\"display: none; position: absolute;\"", Visit("Rotator"));
     }
 
     [Fact]

@@ -159,9 +159,8 @@ namespace alleZa.WebParts.Multimedia
                     DirectoryInfo _Folder = new DirectoryInfo(System.Web.HttpContext.Current.Server.MapPath("~" + _RelativePath));
                     foreach (FileInfo _File in _Folder.GetFiles())
                     {
-                        // Extension without the dot, e.g. "photo.jpg" gives "jpg". The comparison
-                        // below is case sensitive, so "PHOTO.JPG" is not shown.
-                        string _FileExt = _File.Extension.Length > 0 ? _File.Extension.Substring(1) : "";
+                        // Extension without the dot in lower case, e.g. "PHOTO.JPG" gives "jpg".
+                        string _FileExt = _File.Extension.Length > 0 ? _File.Extension.Substring(1).ToLower() : "";
                         // && binds tighter than ||, so each type is allowed only when both its
                         // flag and its extension match.
                         if (AllowBMP == true && _FileExt == "bmp"
@@ -188,8 +187,7 @@ namespace alleZa.WebParts.Multimedia
 
         /// <summary>
         /// Strips one trailing "/" and one leading "~", e.g. "~/Images/" becomes "/Images". The
-        /// input must not be empty, and a value of just "/" leaves an empty string that the start
-        /// check then fails on.
+        /// input must not be empty; a value of just "/" (the site root) becomes "".
         /// </summary>
         private string CorrectVirtualPath(string _VirtualPath)
         {
@@ -198,7 +196,7 @@ namespace alleZa.WebParts.Multimedia
             {
                 _VirtualPath = _VirtualPath.Substring(0, _VirtualPath.Length - 1);
             }
-            string _StartChar = _VirtualPath.Substring(0, 1);
+            string _StartChar = _VirtualPath.Length > 0 ? _VirtualPath.Substring(0, 1) : "";
             if (_StartChar == "~")
             {
                 _VirtualPath = _VirtualPath.Substring(1, _VirtualPath.Length - 1);

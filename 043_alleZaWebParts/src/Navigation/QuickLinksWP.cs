@@ -94,7 +94,8 @@ namespace alleZa.WebParts.Navigation
             public override bool ApplyChanges()
             {
                 QuickLinksWP _QuickLinksWP = (QuickLinksWP)WebPartToEdit;                
-                _QuickLinksWP._QuickLinksId = Convert.ToInt32(_ddl_QuickLinksList.SelectedValue);
+                // With no quick link lists the drop-down is empty, and the part keeps none (-1).
+                _QuickLinksWP._QuickLinksId = _ddl_QuickLinksList.SelectedValue == "" ? -1 : Convert.ToInt32(_ddl_QuickLinksList.SelectedValue);
                 _QuickLinksWP._CssClass = _tb_CssClass.Text;
                 return true;
             }
@@ -126,18 +127,18 @@ namespace alleZa.WebParts.Navigation
                 _lab_CssClass.Text = "CssClass";
                 _lab_CssClass.Width = Unit.Percentage(95);
                 Controls.Add(_lab_CssClass);
-                Controls.Add(_lit_Brake);
+                Controls.Add(new Literal() { Text = _lit_Brake.Text });
 
                 _tb_CssClass = new TextBox();
                 _tb_CssClass.Width = Unit.Percentage(95);
                 Controls.Add(_tb_CssClass);
-                Controls.Add(_lit_Brake);
+                Controls.Add(new Literal() { Text = _lit_Brake.Text });
 
                 _lab_QuickLinksList = new Label();
                 _lab_QuickLinksList.Text = "QuickLinks";
                 _lab_QuickLinksList.Width = Unit.Percentage(95);
                 Controls.Add(_lab_QuickLinksList);
-                Controls.Add(_lit_Brake);
+                Controls.Add(new Literal() { Text = _lit_Brake.Text });
 
                 _ddl_QuickLinksList = new DropDownList();
                 _ddl_QuickLinksList.Width = Unit.Percentage(95);

@@ -108,7 +108,7 @@ namespace alleZa.WebParts.Navigation
                 alleZa.Business.Model.SiteMapNode _SiteMapNode = _Nodes[i];
                 // The page ID is stored as the node value because LoadChildNodes reads it back to
                 // fetch the children.
-                TreeNode _RootNode = new TreeNode(_SiteMapNode.Title, _SiteMapNode.ID.ToString());
+                TreeNode _RootNode = new TreeNode(_SiteMapNode.Title, _SiteMapNode.ID.ToString(), "", _SiteMapNode.Url, _SiteMapNode.Target);
                 LoadChildNodes(_RootNode);
                 _TreeView.Nodes.Add(_RootNode);
             }
@@ -125,7 +125,7 @@ namespace alleZa.WebParts.Navigation
             for (int i = 0; i < _Nodes.Count; i++)
             {
                 alleZa.Business.Model.SiteMapNode _SiteMapNode = _Nodes[i];
-                TreeNode _RootNode = new TreeNode(_SiteMapNode.Title, _SiteMapNode.ID.ToString());
+                TreeNode _RootNode = new TreeNode(_SiteMapNode.Title, _SiteMapNode.ID.ToString(), "", _SiteMapNode.Url, _SiteMapNode.Target);
                 LoadChildNodes(_RootNode);
                 _ParentNode.ChildNodes.Add(_RootNode);
             }

@@ -145,17 +145,17 @@ namespace alleZa.WebParts.Standard
                     "function SaveHtmlValue() { " +
 	                "var _hf_HtmlValue = document.getElementById('" + _HtmlEditorWP.ID + "_hf_HtmlValue');" +
 	                "var _Content = document.getElementById('" + _HtmlEditorWP.ID + "_Content');" +
-	                "var _Window = document.frames('elm1_ifr');" +
+	                "var _Window = window.frames['elm1_ifr'];" +
 	                "var _WindowBody = _Window.document.body;" +
-	                "_hf_HtmlValue.value = escape(_WindowBody.innerHTML);" +
+	                "_hf_HtmlValue.value = encodeURIComponent(_WindowBody.innerHTML);" +
 	                "HideHtmlEditor();" + 
                     "}" +
                     "function LoadHtmlValue() { " +
 	                "var _hf_HtmlValue = document.getElementById('" + _HtmlEditorWP.ID + "_hf_HtmlValue');" +
 	                "var _Content = document.getElementById('" + _HtmlEditorWP.ID + "_Content');" +
-	                "var _Window = document.frames('elm1_ifr');" +
+	                "var _Window = window.frames['elm1_ifr'];" +
 	                "var _WindowBody = _Window.document.body;" +
-	                "_WindowBody.innerHTML = unescape(_hf_HtmlValue.value);" +
+	                "_WindowBody.innerHTML = decodeURIComponent(_hf_HtmlValue.value);" +
 	                "ShowHtmlEditor();" +
                     "}" + 
                     "</script>";

@@ -180,7 +180,7 @@ namespace TelroMex.WebParts.Blog
                 _lab_BlogList.Width = Unit.Percentage(95);
                 this.Controls.Add(_lab_BlogList);
 
-                this.Controls.Add(_lit_Brake);
+                this.Controls.Add(new Literal() { Text = _lit_Brake.Text });
 
                 _ddl_BlogList = new DropDownList();
                 _ddl_BlogList.Width = Unit.Percentage(95);
@@ -192,7 +192,7 @@ namespace TelroMex.WebParts.Blog
                 _ddl_BlogList.DataBind();
                 this.Controls.Add(_ddl_BlogList);
 
-                this.Controls.Add(_lit_Brake);
+                this.Controls.Add(new Literal() { Text = _lit_Brake.Text });
 
                 //--
                 _lab_ViewByCategoryUrl = new Label();
@@ -200,13 +200,13 @@ namespace TelroMex.WebParts.Blog
                 _lab_ViewByCategoryUrl.Width = Unit.Percentage(95);
                 this.Controls.Add(_lab_ViewByCategoryUrl);
 
-                this.Controls.Add(_lit_Brake);
+                this.Controls.Add(new Literal() { Text = _lit_Brake.Text });
 
                 _tb_ViewByCategoryUrl = new TextBox();
                 _tb_ViewByCategoryUrl.Width = Unit.Percentage(95);
                 this.Controls.Add(_tb_ViewByCategoryUrl);
 
-                this.Controls.Add(_lit_Brake);
+                this.Controls.Add(new Literal() { Text = _lit_Brake.Text });
 
                 //--
                 _lab_XsltUrl = new Label();
@@ -214,7 +214,7 @@ namespace TelroMex.WebParts.Blog
                 _lab_XsltUrl.Width = Unit.Percentage(95);
                 this.Controls.Add(_lab_XsltUrl);
 
-                this.Controls.Add(_lit_Brake);
+                this.Controls.Add(new Literal() { Text = _lit_Brake.Text });
 
                 _tb_XsltUrl = new TextBox();
                 _tb_XsltUrl.Width = Unit.Percentage(95);

@@ -116,7 +116,7 @@ namespace TelroMex.WebParts.Blog
                 _lab_BlogList.Width = Unit.Percentage(95);
                 this.Controls.Add(_lab_BlogList);
 
-                this.Controls.Add(_lit_Brake);
+                this.Controls.Add(new Literal() { Text = _lit_Brake.Text });
 
                 _ddl_BlogList = new DropDownList();
                 _ddl_BlogList.Width = Unit.Percentage(95);
@@ -126,7 +126,7 @@ namespace TelroMex.WebParts.Blog
                 _ddl_BlogList.DataBind();
                 this.Controls.Add(_ddl_BlogList);
 
-                this.Controls.Add(_lit_Brake);
+                this.Controls.Add(new Literal() { Text = _lit_Brake.Text });
 
                 //--
                 _lab_PostViewUrl = new Label();
@@ -134,13 +134,13 @@ namespace TelroMex.WebParts.Blog
                 _lab_PostViewUrl.Width = Unit.Percentage(95);
                 this.Controls.Add(_lab_PostViewUrl);
 
-                this.Controls.Add(_lit_Brake);
+                this.Controls.Add(new Literal() { Text = _lit_Brake.Text });
 
                 _tb_PostViewUrl = new TextBox();
                 _tb_PostViewUrl.Width = Unit.Percentage(95);
                 this.Controls.Add(_tb_PostViewUrl);
 
-                this.Controls.Add(_lit_Brake);
+                this.Controls.Add(new Literal() { Text = _lit_Brake.Text });
 
                 //--
                 _lab_XsltUrl = new Label();
@@ -148,7 +148,7 @@ namespace TelroMex.WebParts.Blog
                 _lab_XsltUrl.Width = Unit.Percentage(95);
                 this.Controls.Add(_lab_XsltUrl);
 
-                this.Controls.Add(_lit_Brake);
+                this.Controls.Add(new Literal() { Text = _lit_Brake.Text });
 
                 _tb_XsltUrl = new TextBox();
                 _tb_XsltUrl.Width = Unit.Percentage(95);

@@ -183,9 +183,9 @@ namespace TelroMex.WebParts.Multimedia
                     for (int _FileCount = 0; _FileCount < _FilesInfo.Length; _FileCount++)
                     {
                         FileInfo _FileInfo = _FilesInfo[_FileCount];
-                        // Matching is exact and case-sensitive. For example, "photo.JPG" or
-                        // "photo.jpeg" is skipped.
-                        string _Extension = _FileInfo.Extension.Length > 0 ? _FileInfo.Extension.Substring(1) : "";
+                        // Matching ignores case, so "photo.JPG" is shown; other spellings such as
+                        // "photo.jpeg" are skipped.
+                        string _Extension = _FileInfo.Extension.Length > 0 ? _FileInfo.Extension.Substring(1).ToLower() : "";
 
                         if ((AllowBMP && _Extension == "bmp") || (AllowJPG && _Extension == "jpg") || (AllowPNG && _Extension == "png") || (AllowGIF && _Extension == "gif"))
                         {
@@ -229,13 +229,13 @@ namespace TelroMex.WebParts.Multimedia
 
         /// <summary>
         /// Expects a non-empty "~/Folder" path. It strips one trailing slash, then a leading tilde:
-        /// "~/Pics/" becomes "/Pics".
+        /// "~/Pics/" becomes "/Pics", and "/" (the site root) becomes "".
         /// </summary>
         private string CorrectVirtualPath(string _VirtualPath) 
         {
             string _LastSymbol = _VirtualPath.Substring(_VirtualPath.Length - 1, 1);
             if (_LastSymbol == "/") { _VirtualPath = _VirtualPath.Substring(0, _VirtualPath.Length - 1); }
-            string _FirstSymbol = _VirtualPath.Substring(0, 1);
+            string _FirstSymbol = _VirtualPath.Length > 0 ? _VirtualPath.Substring(0, 1) : "";
             if (_FirstSymbol == "~") { _VirtualPath = _VirtualPath.Substring(1, _VirtualPath.Length - 1); }
             return _VirtualPath;
         }

@@ -35,7 +35,8 @@ namespace TelroMex.WebParts.Navigation
             public override bool ApplyChanges()
             {
                 QuickLinksWP _part = (QuickLinksWP)WebPartToEdit;
-                _part._QuickLinksId = Convert.ToInt32(_ddl_QuickLinksList.SelectedValue);
+                // With no quick link lists the drop-down is empty, and the part keeps none (-1).
+                _part._QuickLinksId = _ddl_QuickLinksList.SelectedValue == "" ? -1 : Convert.ToInt32(_ddl_QuickLinksList.SelectedValue);
                 _part._CssClass = _tb_CssClass.Text;
                 return true;
             }

@@ -103,7 +103,7 @@ namespace TelroMex.WebParts.Navigation
             for (int i = 0; i < items.Count; i++)
             {
                 TelroMex.Business.Model.SiteMapNode item = items[i];
-                TreeNode _Node = new TreeNode(item.Title, item.ID.ToString());
+                TreeNode _Node = new TreeNode(item.Title, item.ID.ToString(), "", item.Url, item.Target);
                 LoadChildNodes(_Node);
 
                 _ParentNode.ChildNodes.Add(_Node);
@@ -150,7 +150,7 @@ namespace TelroMex.WebParts.Navigation
             for (int i = 0; i < _SiteMapNodeList.Count; i++)
             {
                 TelroMex.Business.Model.SiteMapNode _item = _SiteMapNodeList[i];
-                TreeNode _Node = new TreeNode(_item.Title, _item.ID.ToString());
+                TreeNode _Node = new TreeNode(_item.Title, _item.ID.ToString(), "", _item.Url, _item.Target);
                 LoadChildNodes(_Node);
 
                 _TreeView.Nodes.Add(_Node);
