@@ -131,16 +131,17 @@ namespace TelroMex.Business.Logic
                 foreach (string File in Directory.GetFiles(_path))
                 {
                     FileInfo _File = new FileInfo(File);
+                    string _FileExt = _File.Extension.Length > 0 ? _File.Extension.Substring(1) : "";
 
                     dr = dt.NewRow();
                     dr["Id"] = ItemNr;
                     dr["Name"] = _File.Name;
                     dr["FullName"] = _File.FullName;
-                    dr["Extension"] = _File.Extension.Length > 0 ? _File.Extension.Substring(1) : "";
+                    dr["Extension"] = _FileExt;
                     dr["Type"] = ObjectType.FileInfo.ToString();
                     dr["Lenght"] = _File.Length.ToString("N0") + " b";
 
-                    TelroMex.Business.Model.Extension extension = TelroMex.Business.Manager.Extension.GetByExt(_File.Extension.Length > 0 ? _File.Extension.Substring(1) : "");
+                    TelroMex.Business.Model.Extension extension = TelroMex.Business.Manager.Extension.GetByExt(_FileExt);
 
                     if (extension != null)
                     {
