@@ -137,9 +137,9 @@ namespace alleZa.WebParts.Navigation
             for (int i = 0; i < _Nodes.Count; i++)
             {
                 alleZa.Business.Model.SiteMapNode _SiteMapNode = _Nodes[i];
-                MenuItem _RootNode = new MenuItem(_SiteMapNode.Title, _SiteMapNode.ID.ToString(), "", _SiteMapNode.Url, _SiteMapNode.Target);
-                LoadChildNodes(_RootNode);
-                _ParentNode.ChildItems.Add(_RootNode);
+                MenuItem _ChildNode = new MenuItem(_SiteMapNode.Title, _SiteMapNode.ID.ToString(), "", _SiteMapNode.Url, _SiteMapNode.Target);
+                LoadChildNodes(_ChildNode);
+                _ParentNode.ChildItems.Add(_ChildNode);
             }
         }
     }

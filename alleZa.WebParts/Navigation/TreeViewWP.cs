@@ -125,9 +125,9 @@ namespace alleZa.WebParts.Navigation
             for (int i = 0; i < _Nodes.Count; i++)
             {
                 alleZa.Business.Model.SiteMapNode _SiteMapNode = _Nodes[i];
-                TreeNode _RootNode = new TreeNode(_SiteMapNode.Title, _SiteMapNode.ID.ToString(), "", _SiteMapNode.Url, _SiteMapNode.Target);
-                LoadChildNodes(_RootNode);
-                _ParentNode.ChildNodes.Add(_RootNode);
+                TreeNode _ChildNode = new TreeNode(_SiteMapNode.Title, _SiteMapNode.ID.ToString(), "", _SiteMapNode.Url, _SiteMapNode.Target);
+                LoadChildNodes(_ChildNode);
+                _ParentNode.ChildNodes.Add(_ChildNode);
             }
         }
 
