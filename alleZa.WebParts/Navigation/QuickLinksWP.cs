@@ -37,8 +37,8 @@ namespace alleZa.WebParts.Navigation
             _QuickLinksEditor.ID = this.ID + "_QuickLinks";
             editorParts.Add(_QuickLinksEditor);
 
-            EditorPartCollection htmlEditors = new EditorPartCollection(editorParts);
-            return htmlEditors;
+            EditorPartCollection quickLinksEditors = new EditorPartCollection(editorParts);
+            return quickLinksEditors;
         }
 
         protected override void CreateChildControls()
