@@ -37,8 +37,7 @@ namespace alleZa.WebParts.Multimedia
 
         private string ImagesWrapper()
         {
-            string _Output = "";
-            return _Output;
+            return "";
         }
     }
 }
