@@ -84,7 +84,7 @@ namespace alleZa.WebParts.Multimedia
                 "width=\"" + _VideoWidth + "\" height=\"" + _VideoHeight + "\">" +
                 "<param name=\"movie\" value=\"" + _AppPath + "/Common/swf/flowplayer-3.2.5.swf\" />" +
                 "<param name=\"flashvars\" value='config={\"clip\":\"" + _Clip + "\"}' />" +
-                "<param name=\"" + "allowfullscreen" + "\" value=\"" + _AllowFullScreen.ToString() + "\" />" +
+                "<param name=\"allowfullscreen\" value=\"" + _AllowFullScreen.ToString() + "\" />" +
                 "<embed type=\"application/x-shockwave-flash\" width=\"" + _VideoWidth + "\" height=\"" + _VideoHeight + "\"" +
                 " src=\"" + _AppPath + "/Common/swf/flowplayer-3.2.5.swf\" flashvars='config={\"clip\":\"" + _Clip + "\"}'" +
                     " allowfullscreen=\"" + _AllowFullScreen.ToString() + "\" /></object>";
