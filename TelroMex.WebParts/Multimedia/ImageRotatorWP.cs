@@ -180,9 +180,9 @@ namespace TelroMex.WebParts.Multimedia
 
                     FileInfo[] _FilesInfo = _DirectoryInfo.GetFiles();
 
-                    for (int _FileCount = 0; _FileCount < _FilesInfo.Length; _FileCount++)
+                    for (int _FileIndex = 0; _FileIndex < _FilesInfo.Length; _FileIndex++)
                     {
-                        FileInfo _FileInfo = _FilesInfo[_FileCount];
+                        FileInfo _FileInfo = _FilesInfo[_FileIndex];
                         // Matching ignores case, so "photo.JPG" is shown; other spellings such as
                         // "photo.jpeg" are skipped.
                         string _Extension = _FileInfo.Extension.Length > 0 ? _FileInfo.Extension.Substring(1).ToLower() : "";
