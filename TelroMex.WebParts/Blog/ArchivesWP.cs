@@ -68,11 +68,11 @@ namespace TelroMex.WebParts.Blog
             XmlDocument _XmlDoc = new XmlDocument();
 
             XmlDeclaration _XmlDecl = _XmlDoc.CreateXmlDeclaration("1.0", "utf-8", null);
-            XmlElement _Archives = _XmlDoc.CreateElement("Archives");
+            XmlElement _RootElement = _XmlDoc.CreateElement("Archives");
             // DocumentElement is still null here, so the declaration goes in as the first node and
             // the root is appended after it.
             _XmlDoc.InsertBefore(_XmlDecl, _XmlDoc.DocumentElement);
-            _XmlDoc.AppendChild(_Archives);
+            _XmlDoc.AppendChild(_RootElement);
 
             // Zero or a negative value gives an empty Archives element, not an error.
             for (int i = 0; i < this._Archives; i++)
@@ -89,7 +89,7 @@ namespace TelroMex.WebParts.Blog
                 // reads the year from the first four characters and the month from the sixth
                 // onward.
                 _Archive.SetAttribute("Url", this._ViewByArchiveUrl + "?Date=" + _Date.Year.ToString() + "-" + _Date.Month.ToString());
-                _Archives.AppendChild(_Archive);
+                _RootElement.AppendChild(_Archive);
             }
 
             //--
