@@ -54,7 +54,7 @@ namespace TelroMex.WebParts.Blog
             this.Controls.Clear();
 
             // The loop below reads Count directly, so this result must not be null.
-            IList<BlogCategory> _BlogCategory = Business.Manager.BlogCategory.GetByBlog(this._BlogId);
+            IList<BlogCategory> _BlogCategories = Business.Manager.BlogCategory.GetByBlog(this._BlogId);
 
             //--
 
@@ -70,9 +70,9 @@ namespace TelroMex.WebParts.Blog
             _XmlDoc.InsertBefore(_XmlDecl, _XmlDoc.DocumentElement);
             _XmlDoc.AppendChild(_RootElement);
 
-            for (int i = 0; i < _BlogCategory.Count; i++)
+            for (int i = 0; i < _BlogCategories.Count; i++)
             {
-                BlogCategory _Category = _BlogCategory[i];
+                BlogCategory _Category = _BlogCategories[i];
 
                 XmlElement _XmlEl_Category = _XmlDoc.CreateElement("Category");
                 _XmlEl_Category.SetAttribute("Id", _Category.ID.ToString());

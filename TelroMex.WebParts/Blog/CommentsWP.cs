@@ -222,10 +222,10 @@ namespace TelroMex.WebParts.Blog
             _XmlDoc.InsertBefore(_XmlDecl, _XmlDoc.DocumentElement);
             _XmlDoc.AppendChild(_XmlEl_Comments);
 
-            IList<BlogComment> _List = TelroMex.Business.Manager.BlogComment.GetByBlogPost(_QueryId);
-            for (int i = 0; i < _List.Count; i++)
+            IList<BlogComment> _BlogComments = TelroMex.Business.Manager.BlogComment.GetByBlogPost(_QueryId);
+            for (int i = 0; i < _BlogComments.Count; i++)
             {
-                BlogComment _Comment = _List[i];
+                BlogComment _Comment = _BlogComments[i];
 
                 XmlElement _XmlEl_Comment = _XmlDoc.CreateElement("Comment");
                 _XmlEl_Comment.SetAttribute("Id", _Comment.ID.ToString());
