@@ -36,8 +36,7 @@ namespace TelroMex.WebParts.Multimedia
 
         private string ImagesWrapper() 
         {
-            string _r = "";
-            return _r;
+            return "";
         }
 
     }
