@@ -103,9 +103,9 @@ namespace TelroMex.WebParts.Navigation
         public override EditorPartCollection CreateEditorParts()
         {
             ArrayList editors = new ArrayList();
-            QuickLinks_Editor editorPart1 = new QuickLinks_Editor();
-            editorPart1.ID = this.ID + "_QuickLinks";
-            editors.Add(editorPart1);
+            QuickLinks_Editor editorPart = new QuickLinks_Editor();
+            editorPart.ID = this.ID + "_QuickLinks";
+            editors.Add(editorPart);
             EditorPartCollection allEditors = new EditorPartCollection(editors);
             return allEditors;
         }

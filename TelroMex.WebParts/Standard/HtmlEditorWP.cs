@@ -119,9 +119,9 @@ namespace TelroMex.WebParts.Standard
         public override EditorPartCollection CreateEditorParts()
         {
             ArrayList editors = new ArrayList();
-            HtmlEditor_Editor editorPart1 = new HtmlEditor_Editor();
-            editorPart1.ID = this.ID + "_editorPart1";
-            editors.Add(editorPart1);
+            HtmlEditor_Editor editorPart = new HtmlEditor_Editor();
+            editorPart.ID = this.ID + "_editorPart1";
+            editors.Add(editorPart);
             EditorPartCollection allEditors = new EditorPartCollection(editors);
             return allEditors;
         }
