@@ -78,7 +78,7 @@ namespace TelroMex.WebParts.Blog
                 int _QueryId = -1;
                 try
                 {
-                    _QueryId = Convert.ToInt32(HttpContext.Current.Request.QueryString["Id"].ToString());
+                    _QueryId = Convert.ToInt32(HttpContext.Current.Request.QueryString["Id"]);
                 }
                 catch { }
 

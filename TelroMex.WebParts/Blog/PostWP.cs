@@ -55,7 +55,7 @@ namespace TelroMex.WebParts.Blog
                 int _Id = -1;
                 // A non-numeric or out-of-range Id throws here and leaves -1. Negative Ids also
                 // fall through, so the part stays empty.
-                try { _Id = Convert.ToInt32(HttpContext.Current.Request.QueryString["Id"].ToString()); }
+                try { _Id = Convert.ToInt32(HttpContext.Current.Request.QueryString["Id"]); }
                 catch { ;}
 
                 if (_Id > -1) 

@@ -171,7 +171,7 @@ namespace TelroMex.WebParts.Blog
 
                 try
                 {
-                    _Category = Convert.ToInt32(HttpContext.Current.Request.QueryString["Category"].ToString());
+                    _Category = Convert.ToInt32(HttpContext.Current.Request.QueryString["Category"]);
                 }
                 catch { }
 
@@ -182,7 +182,7 @@ namespace TelroMex.WebParts.Blog
             }
             else if (HttpContext.Current.Request.QueryString["Date"] != null)
             {
-                string _Date = HttpContext.Current.Request.QueryString["Date"].ToString();
+                string _Date = HttpContext.Current.Request.QueryString["Date"];
                 DateTime _DateTime = new DateTime();
 
                 try
