@@ -585,21 +585,17 @@ namespace TelroMex.Business.Logic
             {
                 foreach (DirectoryInfo subDir in subDirectories[count].GetDirectories())
                 {
-                    DirectoryInfo dir = subDir;
-                    subDirectories.Add(dir);
+                    subDirectories.Add(subDir);
                 }
                 foreach (FileInfo file in subDirectories[count].GetFiles())
                 {
-                    FileInfo fl = file;
-                    files.Add(fl);
+                    files.Add(file);
                 }
                 count++;
             }
 
-            foreach (DirectoryInfo v in subDirectories)
+            foreach (DirectoryInfo dir in subDirectories)
             {
-                DirectoryInfo dir = v;
-
                 if (dir.Exists)
                 {
                     string pathToCheck = _DirectoryTarget.FullName + "\\" + dir.FullName.Remove(0, _DirectorySource.FullName.Length);
@@ -611,10 +607,8 @@ namespace TelroMex.Business.Logic
                 }
             }
 
-            foreach (FileInfo v in files)
+            foreach (FileInfo file in files)
             {
-                FileInfo file = v;
-
                 if (file.Exists)
                 {
                     string pathToCheck = _DirectoryTarget.FullName + "\\" + file.FullName.Remove(0, _DirectorySource.FullName.Length);
@@ -653,13 +647,11 @@ namespace TelroMex.Business.Logic
                     {
                         foreach (DirectoryInfo subDir in subDirectories[count].GetDirectories())
                         {
-                            DirectoryInfo dir = subDir;
-                            subDirectories.Add(dir);
+                            subDirectories.Add(subDir);
                         }
                         foreach (FileInfo file in subDirectories[count].GetFiles())
                         {
-                            FileInfo fl = file;
-                            files.Add(fl);
+                            files.Add(file);
                         }
                         count++;
                     }
