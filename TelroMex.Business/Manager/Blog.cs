@@ -14,7 +14,7 @@ namespace TelroMex.Business.Manager
             
             var blogs = from c in db.Blog select c;
 
-            return (IList<TelroMex.Business.Model.Blog>)blogs.ToList<TelroMex.Business.Model.Blog>();
+            return blogs.ToList<TelroMex.Business.Model.Blog>();
         }
 
         public static TelroMex.Business.Model.Blog GetByID(int _ID)
