@@ -8,8 +8,8 @@ namespace alleZa.Business.Manager
 		{
 			// The single settings record is the row with ID 0; returns null when it is absent.
 			alleZa.Business.Model.Entities entities = new alleZa.Business.Model.Entities(TelroMex.Business.Data.ConnectionString.GetEntityConnectionString());
-			var q = from c in entities.Site where c.ID == 0 select c;
-			return q.FirstOrDefault();
+			var query = from c in entities.Site where c.ID == 0 select c;
+			return query.FirstOrDefault();
 		}
 
 		public static void Edit(alleZa.Business.Model.Site _Site)
@@ -18,22 +18,22 @@ namespace alleZa.Business.Manager
 			{
 				// Only the settings row with ID 0 is edited; First throws when that row is
 				// missing, unlike Get, which returns null.
-				var q = from c in entities.Site where c.ID == 0 select c;
-				var q2 = q.First();
+				var query = from c in entities.Site where c.ID == 0 select c;
+				var _SiteEdited = query.First();
 
-				q2.Author = _Site.Author;
-				q2.Copyrights = _Site.Copyrights;
-				q2.Description = _Site.Description;
-				q2.EmailSmtpFrom = _Site.EmailSmtpFrom;
-				q2.EmailSmtpHost = _Site.EmailSmtpHost;
-				q2.EmailSmtpPassword = _Site.EmailSmtpPassword;
-				q2.EmailSmtpUsername = _Site.EmailSmtpUsername;
-				q2.GenerateMeta = _Site.GenerateMeta;
-				q2.Keywords = _Site.Keywords;
-				q2.ReVisit = _Site.ReVisit;
-				q2.RobotToDo = _Site.RobotToDo;
-				q2.Title = _Site.Title;
-				q2.WelcomePagePath = _Site.WelcomePagePath;
+				_SiteEdited.Author = _Site.Author;
+				_SiteEdited.Copyrights = _Site.Copyrights;
+				_SiteEdited.Description = _Site.Description;
+				_SiteEdited.EmailSmtpFrom = _Site.EmailSmtpFrom;
+				_SiteEdited.EmailSmtpHost = _Site.EmailSmtpHost;
+				_SiteEdited.EmailSmtpPassword = _Site.EmailSmtpPassword;
+				_SiteEdited.EmailSmtpUsername = _Site.EmailSmtpUsername;
+				_SiteEdited.GenerateMeta = _Site.GenerateMeta;
+				_SiteEdited.Keywords = _Site.Keywords;
+				_SiteEdited.ReVisit = _Site.ReVisit;
+				_SiteEdited.RobotToDo = _Site.RobotToDo;
+				_SiteEdited.Title = _Site.Title;
+				_SiteEdited.WelcomePagePath = _Site.WelcomePagePath;
 
 				// Values are copied one by one onto the tracked row, so only these thirteen fields
 				// are written; ID is never changed.
