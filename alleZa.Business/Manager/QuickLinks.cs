@@ -75,8 +75,7 @@ namespace alleZa.Business.Manager
             IList<Model.QuickLink> listQuickLink = Manager.QuickLink.GetByQuickLinks(_ID);
             for (int i = 0; i < listQuickLink.Count; i++)
             {
-                Model.QuickLink _Object = listQuickLink[i];
-                Manager.QuickLink.Delete(_Object.ID);
+                Manager.QuickLink.Delete(listQuickLink[i].ID);
             }
 
             context.QuickLinks.DeleteObject(_QuickLinksDeleted);
