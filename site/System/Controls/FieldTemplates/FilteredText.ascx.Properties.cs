@@ -3,8 +3,7 @@
     using AjaxControlToolkit;
     
     
-    [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    public partial class @System_Controls_FieldTemplates_FilteredText : global::System.Web.UI.UserControl {
+    public partial class System_Controls_FieldTemplates_FilteredText : global::System.Web.UI.UserControl {
         
         
         /// <summary>

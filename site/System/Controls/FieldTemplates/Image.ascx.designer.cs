@@ -1,5 +1,3 @@
-using System.Runtime.CompilerServices;
-
 public partial class System_Controls_FieldTemplates_Image {
     
     protected global::System.Web.UI.WebControls.Label lb_Title;
