@@ -19,7 +19,7 @@ public class Login : System.Web.UI.Page, System.Web.SessionState.IRequiresSessio
     protected HtmlForm form1;
 
     protected System.Web.Profile.DefaultProfile Profile { get { return (System.Web.Profile.DefaultProfile)this.Context.Profile; } }
-    protected System.Web.HttpApplication ApplicationInstance { get { return (System.Web.HttpApplication)this.Context.ApplicationInstance; } }
+    protected System.Web.HttpApplication ApplicationInstance { get { return this.Context.ApplicationInstance; } }
 
     protected void Page_Load(object sender, EventArgs e)
     {

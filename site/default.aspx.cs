@@ -24,7 +24,7 @@ public class _Default : System.Web.UI.Page, System.Web.SessionState.IRequiresSes
     {
         get
         {
-            return ((global::System.Web.HttpApplication)(this.Context.ApplicationInstance));
+            return this.Context.ApplicationInstance;
         }
     }
 

@@ -23,7 +23,7 @@ public class System_Controls_Common_CodeEditor : System.Web.UI.Page
 
     protected new System.Web.HttpApplication ApplicationInstance
     {
-        get { return (System.Web.HttpApplication)base.Context.ApplicationInstance; }
+        get { return base.Context.ApplicationInstance; }
     }
 
     #endregion Property methods defenitions

@@ -18,7 +18,7 @@ public partial class System_Controls_Common_MetaTag : System.Web.UI.UserControl
     }
     protected HttpApplication ApplicationInstance 
     { 
-        get { return (HttpApplication)this.Context.ApplicationInstance; } 
+        get { return this.Context.ApplicationInstance; } 
     }
 
     protected void Page_Load(object sender, EventArgs e)

@@ -9,7 +9,7 @@ public class System_Controls_FieldTemplates_Boolean : System.Web.UI.UserControl 
     protected System.Web.UI.WebControls.CheckBox cb_Value;
 
     /// <summary>
-    /// Casts will throw if the context profile or application instance is another type.
+    /// The cast will throw if the context profile is another type.
     /// </summary>
     protected new System.Web.Profile.DefaultProfile Profile {
         get {
@@ -19,7 +19,7 @@ public class System_Controls_FieldTemplates_Boolean : System.Web.UI.UserControl 
 
     protected new System.Web.HttpApplication ApplicationInstance {
         get {
-            return (System.Web.HttpApplication)this.Context.ApplicationInstance;
+            return this.Context.ApplicationInstance;
         }
     }
 

@@ -28,7 +28,7 @@ public class System_Controls_FieldTemplates_DateTime : System.Web.UI.UserControl
     {
         get
         {
-            return (System.Web.HttpApplication)Context.ApplicationInstance;
+            return Context.ApplicationInstance;
         }
     }
 

@@ -14,7 +14,7 @@ public class System_Controls_FieldTemplates_EmailAddress : System.Web.UI.UserCon
     }
     protected global::System.Web.HttpApplication ApplicationInstance {
         get {
-            return ((global::System.Web.HttpApplication)(this.Context.ApplicationInstance));
+            return this.Context.ApplicationInstance;
         }
     }
     public string Title {

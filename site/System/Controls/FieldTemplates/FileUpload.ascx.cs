@@ -25,7 +25,7 @@ public class System_Controls_FieldTemplates_FileUpload : System.Web.UI.UserContr
     {
         get
         {
-            return (System.Web.HttpApplication)(this.Context.ApplicationInstance);
+            return this.Context.ApplicationInstance;
         }
     }
     public string Title

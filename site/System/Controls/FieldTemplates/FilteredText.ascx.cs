@@ -61,7 +61,7 @@
         /// </summary>
         protected global::System.Web.HttpApplication ApplicationInstance {
             get {
-                return ((global::System.Web.HttpApplication)(this.Context.ApplicationInstance));
+                return this.Context.ApplicationInstance;
             }
         }
 

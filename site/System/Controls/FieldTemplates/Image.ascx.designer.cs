@@ -15,7 +15,7 @@ public partial class System_Controls_FieldTemplates_Image {
     
     protected global::System.Web.HttpApplication ApplicationInstance {
         get {
-            return ((global::System.Web.HttpApplication)(this.Context.ApplicationInstance));
+            return this.Context.ApplicationInstance;
         }
     }
 }

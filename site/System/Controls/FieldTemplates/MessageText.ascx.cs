@@ -38,7 +38,7 @@ public class System_Controls_FieldTemplates_MessageText : System.Web.UI.UserCont
 
     protected System.Web.HttpApplication ApplicationInstance
     {
-        get { return (System.Web.HttpApplication)this.Context.ApplicationInstance; }
+        get { return this.Context.ApplicationInstance; }
     }
 
     /// <summary>

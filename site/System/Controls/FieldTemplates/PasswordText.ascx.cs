@@ -25,7 +25,7 @@ public class System_Controls_FieldTemplates_PasswordText : System.Web.UI.UserCon
     {
         get
         {
-            return (System.Web.HttpApplication)this.Context.ApplicationInstance;
+            return this.Context.ApplicationInstance;
         }
     }
 

@@ -16,7 +16,7 @@ public partial class System_Controls_FieldTemplates_RichText : System.Web.UI.Use
     {
         get
         {
-            return ((System.Web.HttpApplication)(this.Context.ApplicationInstance));
+            return this.Context.ApplicationInstance;
         }
     }
 

@@ -28,7 +28,7 @@ public class System_Controls_FieldTemplates_SinglelineText : System.Web.UI.UserC
     /// <summary>Typed access to Application.</summary>
     protected new System.Web.HttpApplication ApplicationInstance
     {
-        get { return ((System.Web.HttpApplication)(this.Context.ApplicationInstance)); }
+        get { return this.Context.ApplicationInstance; }
     }
 
     #endregion

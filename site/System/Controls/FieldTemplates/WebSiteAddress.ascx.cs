@@ -29,7 +29,7 @@ public class System_Controls_FieldTemplates_WebSiteAddress : System.Web.UI.UserC
     {
         get
         {
-            return (System.Web.HttpApplication)Context.ApplicationInstance;
+            return Context.ApplicationInstance;
         }
     }
 

@@ -24,8 +24,7 @@ public class System_Pages_Content_BackupAndRestore : System.Web.UI.Page, System.
     protected System.Web.UI.WebControls.Label lab_Title;
 
     /// <summary>
-    /// Profile is cast from Context.Profile and ApplicationInstance from
-    /// Context.ApplicationInstance on every get, so either throws InvalidCastException if the
+    /// Profile is cast from Context.Profile on every get, so it throws InvalidCastException if the
     /// runtime object is of another type.
     /// </summary>
     protected System.Web.Profile.DefaultProfile Profile
@@ -40,7 +39,7 @@ public class System_Pages_Content_BackupAndRestore : System.Web.UI.Page, System.
     {
         get
         {
-            return (System.Web.HttpApplication)this.Context.ApplicationInstance;
+            return this.Context.ApplicationInstance;
         }
     }
 

@@ -28,7 +28,7 @@ public partial class System_Pages_MyAccount_ChangePassword : System.Web.UI.Page
     /// </summary>
     protected System.Web.HttpApplication ApplicationInstance
     {
-        get { return (System.Web.HttpApplication)Context.ApplicationInstance; }
+        get { return Context.ApplicationInstance; }
     }
     #endregion
 	

@@ -18,7 +18,7 @@ public partial class System_Pages_MyAccount_Default : System.Web.UI.Page, IRequi
 
     protected new System.Web.HttpApplication ApplicationInstance
     {
-        get { return (System.Web.HttpApplication) this.Context.ApplicationInstance; }
+        get { return this.Context.ApplicationInstance; }
     }
 
     protected void Page_Load(object sender, EventArgs e)
