@@ -12,7 +12,7 @@ public class _Default : System.Web.UI.Page, System.Web.SessionState.IRequiresSes
 {
     protected global::System.Web.UI.HtmlControls.HtmlForm form1;
 
-    protected new DefaultProfile Profile
+    protected DefaultProfile Profile
     {
         get
         {

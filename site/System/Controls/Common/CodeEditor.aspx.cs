@@ -16,12 +16,12 @@ public class System_Controls_Common_CodeEditor : System.Web.UI.Page
 
     #region Property methods defenitions
 
-    protected new System.Web.Profile.DefaultProfile Profile
+    protected System.Web.Profile.DefaultProfile Profile
     {
         get { return (System.Web.Profile.DefaultProfile)base.Context.Profile; }
     }
 
-    protected new System.Web.HttpApplication ApplicationInstance
+    protected System.Web.HttpApplication ApplicationInstance
     {
         get { return base.Context.ApplicationInstance; }
     }

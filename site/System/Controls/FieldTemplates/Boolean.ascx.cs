@@ -11,13 +11,13 @@ public class System_Controls_FieldTemplates_Boolean : System.Web.UI.UserControl 
     /// <summary>
     /// The cast will throw if the context profile is another type.
     /// </summary>
-    protected new System.Web.Profile.DefaultProfile Profile {
+    protected System.Web.Profile.DefaultProfile Profile {
         get {
             return (System.Web.Profile.DefaultProfile)this.Context.Profile;
         }
     }
 
-    protected new System.Web.HttpApplication ApplicationInstance {
+    protected System.Web.HttpApplication ApplicationInstance {
         get {
             return this.Context.ApplicationInstance;
         }

@@ -14,14 +14,14 @@ public class System_Controls_FieldTemplates_FileUpload : System.Web.UI.UserContr
     protected System.Web.UI.WebControls.FileUpload fu1;
     protected System.Web.UI.WebControls.RequiredFieldValidator rfv;
 
-    new protected DefaultProfile Profile
+    protected DefaultProfile Profile
     {
         get
         {
             return (DefaultProfile)this.Context.Profile;
         }
     }
-    new protected System.Web.HttpApplication ApplicationInstance
+    protected System.Web.HttpApplication ApplicationInstance
     {
         get
         {

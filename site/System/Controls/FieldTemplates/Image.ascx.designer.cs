@@ -7,7 +7,7 @@ public partial class System_Controls_FieldTemplates_Image {
     /// <summary>
     /// Hard cast of Context.Profile, so it throws if the site's profile is another type.
     /// </summary>
-    protected new global::System.Web.Profile.DefaultProfile Profile {
+    protected global::System.Web.Profile.DefaultProfile Profile {
         get {
             return ((global::System.Web.Profile.DefaultProfile)(this.Context.Profile));
         }

@@ -4,7 +4,7 @@ public partial class System_Controls_FieldTemplates_RichText : System.Web.UI.Use
     /// <summary>
     /// Casts the current context's profile and fails with a cast error if it is another type.
     /// </summary>
-    protected new System.Web.Profile.DefaultProfile Profile
+    protected System.Web.Profile.DefaultProfile Profile
     {
         get
         {
@@ -12,7 +12,7 @@ public partial class System_Controls_FieldTemplates_RichText : System.Web.UI.Use
         }
     }
 
-    protected new System.Web.HttpApplication ApplicationInstance
+    protected System.Web.HttpApplication ApplicationInstance
     {
         get
         {

@@ -26,7 +26,7 @@ public class System_Controls_FieldTemplates_SinglelineText : System.Web.UI.UserC
     }
 
     /// <summary>Typed access to Application.</summary>
-    protected new System.Web.HttpApplication ApplicationInstance
+    protected System.Web.HttpApplication ApplicationInstance
     {
         get { return this.Context.ApplicationInstance; }
     }

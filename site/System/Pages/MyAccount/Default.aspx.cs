@@ -9,14 +9,14 @@ public partial class System_Pages_MyAccount_Default : System.Web.UI.Page, IRequi
     protected System.Web.UI.WebControls.Image img_Title;
     protected Label lab_Title;
 
-    protected new DefaultProfile Profile
+    protected DefaultProfile Profile
     {
         // The cast throws InvalidCastException if the configured profile type is not
-        // DefaultProfile; "new" hides Page.Profile only for code typed as this page.
+        // DefaultProfile.
         get { return (DefaultProfile) this.Context.Profile; }
     }
 
-    protected new System.Web.HttpApplication ApplicationInstance
+    protected System.Web.HttpApplication ApplicationInstance
     {
         get { return this.Context.ApplicationInstance; }
     }

@@ -22,11 +22,11 @@ public class System_Pages_Settings_SiteDetails : System.Web.UI.Page, System.Web.
     protected System_Controls_FieldTemplates_MessageText ucc_Message;
     protected System.Web.UI.WebControls.LinkButton lib_SaveSiteDetails;
 
-    new protected System.Web.Profile.DefaultProfile Profile
+    protected System.Web.Profile.DefaultProfile Profile
     {
         get { return (System.Web.Profile.DefaultProfile)Context.Profile; }
     }
-    new protected HttpApplication ApplicationInstance
+    protected HttpApplication ApplicationInstance
     {
         get { return Context.ApplicationInstance; }
     }
