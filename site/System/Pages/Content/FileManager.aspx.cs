@@ -49,11 +49,11 @@ public partial class System_Pages_Content_FileManager : System.Web.UI.Page
     #region GridView PageObjects Evenets handling
     protected void lib_Name_Click(object sender, EventArgs e)
     {
-        LinkButton obj = sender as LinkButton;
+        LinkButton lib_Name = sender as LinkButton;
 
-        if (obj != null)
+        if (lib_Name != null)
         {
-            string NewPath = (lab_SelectedPath.Text + "/" + obj.CommandArgument);
+            string NewPath = (lab_SelectedPath.Text + "/" + lib_Name.CommandArgument);
             GridView1.DataSource = TelroMex.Business.Logic.FileManager.GetAllContent(NewPath);
             GridView1.DataBind();
             lab_SelectedPath.Text = NewPath;
