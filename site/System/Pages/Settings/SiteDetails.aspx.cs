@@ -37,25 +37,25 @@ public class System_Pages_Settings_SiteDetails : System.Web.UI.Page, System.Web.
         if (!IsPostBack)
         {
             // The one settings row of the site.
-            TelroMex.Business.Model.Site _siteBySiteHost = TelroMex.Business.Manager.Site.Get();
+            TelroMex.Business.Model.Site _site = TelroMex.Business.Manager.Site.Get();
 
-            ucc_Site_Title.Value = _siteBySiteHost.Title;
-            ucc_Site_GenerateMeta.Value = _siteBySiteHost.GenerateMeta;
-            ucc_Site_Descritpion.Value = _siteBySiteHost.Description;
-            ucc_Site_Keywords.Value = _siteBySiteHost.Keywords;
-            ucc_Site_ReVisit.Value = _siteBySiteHost.ReVisit.ToString();
+            ucc_Site_Title.Value = _site.Title;
+            ucc_Site_GenerateMeta.Value = _site.GenerateMeta;
+            ucc_Site_Descritpion.Value = _site.Description;
+            ucc_Site_Keywords.Value = _site.Keywords;
+            ucc_Site_ReVisit.Value = _site.ReVisit.ToString();
 
             // ddl_Site_RobotToDo
-            if (_siteBySiteHost.RobotToDo != "")
+            if (_site.RobotToDo != "")
             {
                 // Only assigned when non-empty; an empty value leaves the list's default item
                 // selected. A non-empty value that matches no item throws
                 // ArgumentOutOfRangeException on this set.
-                ddl_Site_RobotToDo_Value.SelectedValue = _siteBySiteHost.RobotToDo;
+                ddl_Site_RobotToDo_Value.SelectedValue = _site.RobotToDo;
             }
 
-            ucc_Site_Author.Value = _siteBySiteHost.Author;
-            ucc_Site_Copyrights.Value = _siteBySiteHost.Copyrights;
+            ucc_Site_Author.Value = _site.Author;
+            ucc_Site_Copyrights.Value = _site.Copyrights;
         }
     }
 
