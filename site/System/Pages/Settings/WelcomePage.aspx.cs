@@ -52,8 +52,8 @@ public class System_Pages_Settings_WelcomePage : System.Web.UI.Page, System.Web.
          // reloading here would overwrite the user's edit before the save handler runs.
          if (!IsPostBack)
          {
-             TelroMex.Business.Model.Site m_Site = TelroMex.Business.Manager.Site.Get();
-             ucc_WelcomePage_Path.Value = m_Site.WelcomePagePath;
+             TelroMex.Business.Model.Site _Site = TelroMex.Business.Manager.Site.Get();
+             ucc_WelcomePage_Path.Value = _Site.WelcomePagePath;
          }
 
      }
@@ -62,16 +62,12 @@ public class System_Pages_Settings_WelcomePage : System.Web.UI.Page, System.Web.
      {
          // Re-reads the site record instead of keeping one from Page_Load, so only the welcome
          // path changes and other fields are saved as currently stored.
-         TelroMex.Business.Model.Site m_Site = TelroMex.Business.Manager.Site.Get();
-         m_Site.WelcomePagePath = ucc_WelcomePage_Path.Value.ToString();
-         TelroMex.Business.Manager.Site.Edit(m_Site);
+         TelroMex.Business.Model.Site _Site = TelroMex.Business.Manager.Site.Get();
+         _Site.WelcomePagePath = ucc_WelcomePage_Path.Value.ToString();
+         TelroMex.Business.Manager.Site.Edit(_Site);
 
          // Shown after Edit returns; if Edit throws, this line is never reached.
          this.ucc_Message.Value = Resources.dcCommon.dc_SettingSuccessfullySaved;
-     }
-
-     public System_Pages_Settings_WelcomePage()
-     {
      }
  
 }
